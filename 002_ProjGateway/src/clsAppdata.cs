@@ -12,7 +12,7 @@ namespace ProjGateway
 		public clsMPBlockGroup omMPBlockGroup = new clsMPBlockGroup(clsMappings.MapBlockType.MainProcessDataBlock);
 		public clsMacAddressInfo omMacAddInfo = new clsMacAddressInfo();
 		public clsAllConfigParameters omAllConfigParameters = new clsAllConfigParameters();
-		public clsConfigParameter omConfigParameters = new clsConfigParameter();
+		public clsAllConfigParameters.clsConfigParameters omConfigParameters = new clsAllConfigParameters.clsConfigParameters();
 
 
 		//BOOTP

@@ -42,6 +42,11 @@ namespace ProjGateway
 			REGISTER_ADDRESSED,
 			BOTH_ADDRESSED
 		}
+		public enum enmBckBlkEnbDsb : byte
+		{
+			BckBlk_DISABLE = 0,
+			BckBlk_ENABLE = 1
+		}
 		public static string PROJ_FILE_EXTENSION = ".gwy";
 		public static string GATEWAY_SOFT_CAPTION = "Gateway";
 		/// <summary>

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Resources;
 using System.Globalization;
-using Lynx;
 
 namespace ProjGateway
 {
