@@ -451,7 +451,7 @@ namespace ProjGateway
 				// The item text still carries the "&N " prefix added when the menu was built, so
 				// it has to be stripped before it is used as a path.
 				strTemp = ((System.Windows.Forms.ToolStripMenuItem)sender).Text;
-				strTemp = strTemp.Remove(0, 2);
+				strTemp = strTemp.Remove(0, 3);
 				if(clsGeneralFunction.OpenFile(strTemp))
 				{
 					this.tlbSavebtn.Enabled = true;
@@ -727,7 +727,7 @@ namespace ProjGateway
 				{
 					// A device-type change needs at least one open child window. With none open,
 					// the click changes nothing and the checkmarks stay as they were.
-					if (Form.ActiveForm.MdiChildren.Length != 0)
+					if (this.MdiChildren.Length != 0)
 					{
 						// message to confirm if "Device Type" menu is to be changed"
 						DialogResult iResult = MessageBox.Show(ResrcF.GetString("msgDeviceTypeMenuChange"), ResrcF.GetString("Lynx Gateway"), MessageBoxButtons.YesNo, MessageBoxIcon.Information);
@@ -767,7 +767,7 @@ namespace ProjGateway
 			{
 				if (!mnuLynxPlus.Checked)
 				{
-					if (Form.ActiveForm.MdiChildren.Length != 0)
+					if (this.MdiChildren.Length != 0)
 					{
 						// message to confirm if "Device Type" menu is to be changed" 
 						DialogResult iResult = MessageBox.Show(ResrcF.GetString("msgDeviceTypeMenuChange"), ResrcF.GetString("Lynx Gateway"), MessageBoxButtons.YesNo, MessageBoxIcon.Information);

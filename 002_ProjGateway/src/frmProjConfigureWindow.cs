@@ -105,6 +105,9 @@ namespace ProjGateway
                 // The same "00.000" form that OpenFile compares with, so the file opens again
                 // without a version conversion.
                 clsGlobalVariables.ogAppdata.omProjectInfo.CurrentVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major.ToString("00") + "." + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor.ToString("000");
+                // The brand code that OpenFile checks, so a project saved before the product is
+                // chosen opens again.
+                clsGlobalVariables.ogAppdata.omProductInfo.BrandingCode = ResrcF.GetString("Brand_Code");
                 GetProjectInfo();
                 // false keeps the chosen device type and selects its Config.ini.
                 clsGeneralFunction.SetConfigINIPath(false);

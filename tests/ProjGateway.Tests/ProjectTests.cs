@@ -1,0 +1,230 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ProjGateway.Tests
+{
+	/// <summary>
+	/// The project jobs of the main window: New through the configuration window, save and open,
+	/// the recent-file list, the device-type switch and restore defaults, and the rules of
+	/// OpenFile and SetConfigINIPath that they rest on. A timer answers every message box with its
+	/// default button (OK or Yes), as a user pressing Enter would.
+	/// </summary>
+	public class ProjectTests : IDisposable
+	{
+		readonly Timer tmrmAnswer = new Timer { Interval = 100 };
+		readonly string strmFolder = Path.Combine(Path.GetTempPath(), "ProjectTests" + Guid.NewGuid().ToString("N"));
+		int intmBoxes = 0;
+
+		public ProjectTests()
+		{
+			Directory.CreateDirectory(strmFolder);
+			// The program finds its data next to the process's exe, here the test host's: the
+			// data files beside the tested assembly are linked there.
+			foreach (string strmDevice in new[] { "Stellaris", "Tiva" })
+				if (!Directory.Exists(Path.Combine(Application.StartupPath, strmDevice)))
+					System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(Path.GetDirectoryName(typeof(frmMain).Assembly.Location), strmDevice) + "\" \"" + Application.StartupPath + "\"").WaitForExit();
+			Directory.CreateDirectory(Path.GetDirectoryName(clsGlobalVariables.strgUserConfigFile));
+			File.Delete(clsGlobalVariables.strgUserConfigFile);
+			clsGlobalVariables.blnSaveFlage = false;
+			clsGlobalVariables.ogAppdata = new clsAppdata();
+			tmrmAnswer.Tick += delegate
+			{
+				foreach (Form frmBox in Application.OpenForms)
+				{
+					if (frmBox.GetType().Name.Contains("MessageBox"))
+					{
+						intmBoxes++;
+						frmBox.AcceptButton.PerformClick();
+						return;
+					}
+				}
+			};
+			tmrmAnswer.Start();
+			Program.frmMain = new frmMain();
+			Program.frmMain.Show();
+			Application.DoEvents();
+		}
+
+		public void Dispose()
+		{
+			clsGlobalVariables.blnSaveFlage = false;
+			Program.frmMain.Close();
+			tmrmAnswer.Dispose();
+		}
+
+		/// <summary>
+		/// File > New as the user runs it: the configuration window is filled and its OK pressed
+		/// while it is shown.
+		/// </summary>
+		string NewProject(string strvName, int intvDeviceIndex)
+		{
+			Timer tmrmFill = new Timer { Interval = 50 };
+			tmrmFill.Tick += delegate
+			{
+				frmProjConfigureWindow frmmConfig = Program.frmMain.frmProjConfigureWindow;
+				if (frmmConfig == null || !frmmConfig.Visible) return;
+				tmrmFill.Stop();
+				frmmConfig.txtProjectName.Text = strvName;
+				frmmConfig.txtProjectDirectory.Text = strmFolder + Path.DirectorySeparatorChar;
+				((ComboBox)frmmConfig.Controls.Find("cboDeviceType", true)[0]).SelectedIndex = intvDeviceIndex;
+				frmmConfig.Controls.Find("txtCustomer", true)[0].Text = "Customer A";
+				frmmConfig.AcceptButton.PerformClick();
+				if (frmmConfig.Visible) frmmConfig.Close();
+			};
+			tmrmFill.Start();
+			Program.frmMain.mnuFileNew.PerformClick();
+			tmrmFill.Dispose();
+			Application.DoEvents();
+			return Path.Combine(strmFolder, strvName + clsGlobalVariables.PROJ_FILE_EXTENSION);
+		}
+
+		[Fact]
+		public void NewProjectOkSavesTheProjectAndShowsTheProductWindow()
+		{
+			string strmFile = NewProject("NewOne", 1);
+
+			clsProjectInformation omInfo = clsGlobalVariables.ogAppdata.omProjectInfo;
+			Assert.Equal(strmFolder, omInfo.ProjectPath);
+			Assert.Equal("Tiva", omInfo.DeviceType);
+			Assert.Equal("Customer A", omInfo.Customer);
+			Assert.Equal(Path.Combine(Application.StartupPath, "Tiva\\Config.ini"), clsGlobalVariables.strgConfigFile);
+			Assert.IsType<frmProductSelection>(Program.frmMain.ActiveMdiChild);
+			Assert.Equal("Product 1", Program.frmMain.frmProductSelection.treProductSelection.SelectedNode.Text);
+			Program.frmMain.OgFileReaderWriter.Close();
+			Program.frmMain.OgFileReaderWriter = null;
+			Assert.True(new FileInfo(strmFile).Length > 0);
+
+			// An empty name is refused with a message, and nothing is opened.
+			intmBoxes = 0;
+			NewProject("", 0);
+			Assert.Equal(1, intmBoxes);
+			Assert.Null(Program.frmMain.ActiveMdiChild);
+		}
+
+		[Fact]
+		public void SavedProjectOpensAgainWithTheSameChoices()
+		{
+			string strmFile = NewProject("Saved", 0);
+			Program.frmMain.frmProductSelection.btnNext.PerformClick();
+			clsGeneralFunction.mnuFileSaveClick();
+			clsGeneralFunction.mnuFileCloseClick();
+			Assert.Null(clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName);
+
+			Assert.True(clsGeneralFunction.OpenFile(strmFile));
+			clsAppdata omData = clsGlobalVariables.ogAppdata;
+			Assert.Equal("Saved", omData.omProjectInfo.ProjectName);
+			Assert.Equal("Stellaris", omData.omProjectInfo.DeviceType);
+			Assert.Equal("Customer A", omData.omProjectInfo.Customer);
+			Assert.Equal("Product1", omData.omProductInfo.ProductTag);
+			Assert.Equal("1.0", omData.omProductInfo.FirwareVersion);
+			Assert.Equal("D1-01-00-01", omData.omProtocolInfo.Driver1Tag);
+			Assert.Equal("D2-01-00-03", omData.omProtocolInfo.Driver2Tag);
+		}
+
+		[Fact]
+		public void RecentFileEntryOpensItsProject()
+		{
+			NewProject("RecentA", 0);
+			string strmFileB = NewProject("RecentB", 0);
+			clsGeneralFunction.mnuFileCloseClick();
+
+			ToolStripItemCollection omItems = Program.frmMain.mnuFileRecentFiles.DropDownItems;
+			Assert.Equal("&1 " + strmFolder + "\\RecentB.gwy", omItems[0].Text);
+			Assert.Equal("&2 " + strmFolder + "\\RecentA.gwy", omItems[1].Text);
+			omItems[1].PerformClick();
+			Assert.Equal("RecentA", clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName);
+			Assert.NotNull(Program.frmMain.frmProductSelection);
+		}
+
+		[Fact]
+		public void DeviceTypeSwitchShowsTheNewDataAndSavesTheProject()
+		{
+			string strmFile = NewProject("Switch", 0);
+			Program.frmMain.mnuLynxPlus.PerformClick();
+
+			Assert.True(Program.frmMain.mnuLynxPlus.Checked);
+			Assert.False(Program.frmMain.mnuLynx.Checked);
+			Assert.Equal(Path.Combine(Application.StartupPath, "Tiva\\Config.ini"), clsGlobalVariables.strgConfigFile);
+			Assert.IsType<frmProductSelection>(Program.frmMain.ActiveMdiChild);
+			clsGeneralFunction.mnuFileCloseClick();
+			Assert.True(clsGeneralFunction.OpenFile(strmFile));
+			Assert.Equal("Tiva", clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType);
+		}
+
+		[Fact]
+		public void RestoreToDefaultResetsTheSettingsAndWritesSettingsBin()
+		{
+			File.Delete(clsGlobalVariables.strgSettingsFile);
+			clsGlobalVariables.ogAppdata.omAllConfigParameters.usmLocationURLPort = 1;
+			Program.frmMain.mnuSetting.DropDownItems["mnuRestoreDefaultSett"].PerformClick();
+
+			Assert.Equal(6432, clsGlobalVariables.ogAppdata.omAllConfigParameters.usmLocationURLPort);
+			byte[] btmFile = File.ReadAllBytes(clsGlobalVariables.strgSettingsFile);
+			byte[] btmData = clsGlobalVariables.ogAppdata.omAllConfigParameters.GetBinaryData().ToArray();
+			Assert.Equal(256, btmFile.Length);
+			Assert.Equal(btmData, new ArraySegment<byte>(btmFile, 0, btmData.Length));
+		}
+
+		/// <summary>
+		/// Writes a project with the given brand code and version and closes the file.
+		/// </summary>
+		string WriteProject(string strvFileName, string strvBrand, string strvVersion)
+		{
+			clsGlobalVariables.ogAppdata = new clsAppdata();
+			clsGlobalVariables.ogAppdata.omAllConfigParameters.DefaultSettings();
+			clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName = Path.GetFileNameWithoutExtension(strvFileName);
+			clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath = strmFolder;
+			clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType = "Tiva";
+			clsGlobalVariables.ogAppdata.omProjectInfo.CurrentVersion = strvVersion;
+			clsGlobalVariables.ogAppdata.omProductInfo.BrandingCode = strvBrand;
+			Assert.True(clsProjFileHandaling.WriteProjectFile());
+			Program.frmMain.OgFileReaderWriter.Close();
+			Program.frmMain.OgFileReaderWriter = null;
+			string strmFile = Path.Combine(strmFolder, clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName + clsGlobalVariables.PROJ_FILE_EXTENSION);
+			File.Move(strmFile, Path.Combine(strmFolder, strvFileName));
+			return Path.Combine(strmFolder, strvFileName);
+		}
+
+		[Fact]
+		public void OpenFileRefusesAnotherExtensionBrandOrANewerVersion()
+		{
+			string strmBrand = Program.frmMain.ResrcF.GetString("Brand_Code");
+			Assert.False(clsGeneralFunction.OpenFile(WriteProject("Ext.txt", strmBrand, "01.000")));
+			Assert.False(clsGeneralFunction.OpenFile(WriteProject("Brand.gwy", strmBrand + "9", "01.000")));
+			Assert.False(clsGeneralFunction.OpenFile(WriteProject("Newer.gwy", strmBrand, "99.000")));
+			Assert.Equal(3, intmBoxes);
+			Assert.True(clsGeneralFunction.OpenFile(WriteProject("Same.gwy", strmBrand, "01.000")));
+			Assert.Equal("Tiva", clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType);
+		}
+
+		[Fact]
+		public void OpenFileUpgradesAnOlderVersionToStellaris()
+		{
+			string strmFile = WriteProject("Older.gwy", Program.frmMain.ResrcF.GetString("Brand_Code"), "00.500");
+			Assert.True(clsGeneralFunction.OpenFile(strmFile));
+			Assert.Equal("01.000", clsGlobalVariables.ogAppdata.omProjectInfo.CurrentVersion);
+			Assert.Equal("Stellaris", clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType);
+			Assert.Equal(1, clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmLockFirmware);
+		}
+
+		[Fact]
+		public void SetConfigINIPathPicksTheDeviceFolder()
+		{
+			string strmStellaris = Path.Combine(Application.StartupPath, "Stellaris\\Config.ini");
+			string strmTiva = Path.Combine(Application.StartupPath, "Tiva\\Config.ini");
+			foreach (var omCase in new[] { Tuple.Create("Stellaris", false, strmStellaris, "Stellaris"),
+				Tuple.Create("Tiva", false, strmTiva, "Tiva"), Tuple.Create("Other", false, strmTiva, "Other"),
+				Tuple.Create("Tiva", true, strmStellaris, "Stellaris") })
+			{
+				clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType = omCase.Item1;
+				clsGeneralFunction.SetConfigINIPath(omCase.Item2);
+				Assert.Equal(omCase.Item3, clsGlobalVariables.strgConfigFile);
+				Assert.Equal(omCase.Item4, clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType);
+				Assert.Equal(omCase.Item3 == strmTiva, Program.frmMain.mnuLynxPlus.Checked);
+				Assert.Equal(omCase.Item3 == strmStellaris, Program.frmMain.mnuLynx.Checked);
+			}
+		}
+	}
+}
