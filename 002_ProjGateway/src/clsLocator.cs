@@ -708,7 +708,6 @@ namespace ProjGateway
             // DataPropertyName must match a property name of clsDeviceproperties exactly, or that
             // column stays empty.
             dgmLocator.AutoGenerateColumns = false;
-            dgmLocator.AutoSize = true;
 
             DataGridViewColumn ipAddressColumn = new DataGridViewTextBoxColumn();
             ipAddressColumn.DataPropertyName = "StrIpAddress";

@@ -20,11 +20,7 @@ namespace ProjGateway.Tests
 		public ProjectTests()
 		{
 			Directory.CreateDirectory(strmFolder);
-			// The program finds its data next to the process's exe, here the test host's: the
-			// data files beside the tested assembly are linked there.
-			foreach (string strmDevice in new[] { "Stellaris", "Tiva" })
-				if (!Directory.Exists(Path.Combine(Application.StartupPath, strmDevice)))
-					System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(Path.GetDirectoryName(typeof(frmMain).Assembly.Location), strmDevice) + "\" \"" + Application.StartupPath + "\"").WaitForExit();
+			LinkDataFolders();
 			Directory.CreateDirectory(Path.GetDirectoryName(clsGlobalVariables.strgUserConfigFile));
 			File.Delete(clsGlobalVariables.strgUserConfigFile);
 			clsGlobalVariables.blnSaveFlage = false;
@@ -45,6 +41,17 @@ namespace ProjGateway.Tests
 			Program.frmMain = new frmMain();
 			Program.frmMain.Show();
 			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// The program finds its data next to the process's exe, here the test host's: the data
+		/// files beside the tested assembly are linked there.
+		/// </summary>
+		internal static void LinkDataFolders()
+		{
+			foreach (string strmDevice in new[] { "Stellaris", "Tiva" })
+				if (!Directory.Exists(Path.Combine(Application.StartupPath, strmDevice)))
+					System.Diagnostics.Process.Start("ln", "-sfn \"" + Path.Combine(Path.GetDirectoryName(typeof(frmMain).Assembly.Location), strmDevice) + "\" \"" + Path.Combine(Application.StartupPath, strmDevice) + "\"").WaitForExit();
 		}
 
 		public void Dispose()

@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ProjGateway.Tests
+{
+    /// <summary>
+    /// The device jobs against the stand-in devices of stubs/device (the tests run inside
+    /// `netns.sh run`, with `netns.sh up 2`: 10.77.0.2 Stellaris, 10.77.0.3 Tiva): the locator, the
+    /// download window's settings and the download of the images; then the rules they rest on.
+    /// </summary>
+    public class DeviceTests : IDisposable
+    {
+        static readonly string strmDevDir = Environment.GetEnvironmentVariable("GW_DEVDIR") ?? "/tmp/gwdev";
+        readonly List<string> lmMessages = new List<string>();
+        string strmDeviceType = "Stellaris";
+        readonly Timer tmrmAnswer = new Timer { Interval = 100 };
+        static readonly System.Resources.ResourceManager ResrcF = new System.Resources.ResourceManager("ProjGateway.Strings", typeof(frmMain).Assembly);
+
+        public DeviceTests()
+        {
+            ProjectTests.LinkDataFolders();
+            tmrmAnswer.Tick += Answer;
+            tmrmAnswer.Start();
+        }
+
+        /// <summary>
+        /// The edits of these tests are not kept: a later File > New or Close asks nothing.
+        /// </summary>
+        public void Dispose()
+        {
+            clsGlobalVariables.blnSaveFlage = false;
+            tmrmAnswer.Dispose();
+        }
+
+        /// <summary>
+        /// Answers the modal windows as a user would: the New window gets a name, folder and
+        /// device type, every message box is noted and answered Yes (or OK).
+        /// </summary>
+        void Answer(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (f is frmProjConfigureWindow && f.Visible && f.Tag == null)
+                {
+                    f.Tag = strmDeviceType;
+                    Find<TextBox>(f, "txtProjectName").Text = "Device" + strmDeviceType;
+                    Find<TextBox>(f, "txtProjectDirectory").Text = Path.GetTempPath();
+                    Find<ComboBox>(f, "cboDeviceType").Text = strmDeviceType;
+                    f.BeginInvoke((Action)Find<Button>(f, "btnOK").PerformClick);
+                }
+                else if (f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None)
+                {
+                    lmMessages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    f.DialogResult = DialogResult.Yes;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The control of that name on the form, as the user sees it.
+        /// </summary>
+        static T Find<T>(Control c, string strName) where T : Control
+        {
+            return (T)c.Controls.Find(strName, true)[0];
+        }
+
+        /// <summary>
+        /// A project made through File > New, the product and protocol windows' Next, up to the
+        /// download window, which the mapping window's Next shows.
+        /// </summary>
+        frmDownload NewProjectDownloadWindow(string strvDeviceType)
+        {
+            strmDeviceType = strvDeviceType;
+            if (Program.frmMain == null || Program.frmMain.IsDisposed)
+            {
+                Program.frmMain = new frmMain();
+                Program.frmMain.Show();
+            }
+            Application.DoEvents();
+            clsGlobalVariables.blnSaveFlage = false;
+            Program.frmMain.mnuFileNew.PerformClick();
+            Find<Button>(Program.frmMain.frmProductSelection, "btnNext").PerformClick();
+            Find<Button>(Program.frmMain.frmProtocolSelection, "btnNext").PerformClick();
+            Program.frmMain.frmMappings.Close();
+            clsGeneralFunction.ShowDownloadWindow();
+            Application.DoEvents();
+            return Program.frmMain.frmDownload;
+        }
+
+        /// <summary>
+        /// Opens the Configuration tab, fills the remote IP that Configure asks for and clicks
+        /// the locator row of the device (its MAC and IP go to the address fields).
+        /// </summary>
+        static void ClickDevice(frmDownload frmvDownload, string strvIPAddress)
+        {
+            frmvDownload.tabMain.SelectedTab = Find<TabPage>(frmvDownload, "tbConfiguration");
+            foreach (string strBox in new[] { "txtRemoteIP1", "txtRemoteIP2", "txtRemoteIP3", "txtRemoteIP4" })
+            {
+                Find<TextBox>(frmvDownload, strBox).Text = "10";
+            }
+            DataGridView dgLocator = frmvDownload.dgLocator;
+            int iRow = dgLocator.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == strvIPAddress).Index;
+            typeof(frmDownload).GetMethod("dgLocator_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frmvDownload, new object[] { dgLocator, new DataGridViewCellEventArgs(0, iRow) });
+        }
+
+        [Fact]
+        public void LocatorWindowListsBothDevices()
+        {
+            frmLynx_Locator frmLocator = new frmLynx_Locator();
+            frmLocator.Show();
+            DataGridView dgLocator = Find<DataGridView>(frmLocator, "dgLocator");
+            for (int i = 0; i < 50 && dgLocator.Rows.Count < 2; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Find<Button>(frmLocator, "btnRefresh").PerformClick();
+            string[] strmRows = dgLocator.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).OrderBy(s => s).ToArray();
+            frmLocator.Close();
+            Assert.Equal(new[] {
+                "10.77.0.2|02:77:00:00:00:01|10.77.0.2|Test device 1 (stellaris)|Stellaris|Enabled",
+                "10.77.0.3|02:77:00:00:00:02|10.77.0.3|Test device 2 (tiva)|Tiva|Enabled" }, strmRows);
+        }
+
+        [Fact]
+        public void ConfigureDownloadsTheBuiltImagesToEachDevice()
+        {
+            foreach (int iDevice in new[] { 1, 2 })
+            {
+                frmDownload frmDwn = NewProjectDownloadWindow(iDevice == 1 ? "Stellaris" : "Tiva");
+                ClickDevice(frmDwn, "10.77.0." + (iDevice + 1));
+                string strmDir = Path.Combine(strmDevDir, "gwdev" + iDevice);
+                int iBefore = Directory.GetFiles(strmDir).Length;
+                lmMessages.Clear();
+                frmDwn.btnConfigure.PerformClick();
+                // The rescan the window starts 5 s after a download (on a timer thread) is not waited for.
+                frmDwn.DisableTimeOut();
+                string[] strmReceived = Directory.GetFiles(strmDir).OrderBy(s => s).Skip(iBefore).ToArray();
+                Assert.True(strmReceived.Length == 3, string.Join(" / ", lmMessages));
+                Assert.Contains(ResrcF.GetString("MsgConfigurationSuccessfully"), lmMessages);
+                // The program deletes its images after each download: they are built again.
+                clsFileOperation.MergeDriverFiles(clsGlobalVariables.ogAppdata.omProductInfo.FirmwareFilePath, clsGlobalVariables.ogAppdata.omProtocolInfo.Driver1FilePath, clsGlobalVariables.ogAppdata.omProtocolInfo.Driver2FilePath);
+                clsFileOperation.MakeBinaryFile(clsGlobalVariables.ogAppdata.omMPBlockGroup.GetData(), clsGlobalVariables.strgMappingFile, clsGlobalVariables.MAPPING_FILE_SIZE);
+                clsFileOperation.MakeBinaryFile(clsGlobalVariables.ogAppdata.omAllConfigParameters.GetBinaryData(), clsGlobalVariables.strgSettingsFile, clsGlobalVariables.SETTING_FILE_SIZE);
+                Assert.Equal(File.ReadAllBytes(clsGlobalVariables.strgFirmwareFile), File.ReadAllBytes(strmReceived[0]));
+                Assert.Equal(File.ReadAllBytes(clsGlobalVariables.strgMappingFile), File.ReadAllBytes(strmReceived[1]));
+                Assert.Equal(File.ReadAllBytes(clsGlobalVariables.strgSettingsFile), File.ReadAllBytes(strmReceived[2]));
+            }
+        }
+        [Fact]
+        public void SettingsOkStoresTheEditsAndRefusesAnEmptyIpField()
+        {
+            frmDownload frmDwn = NewProjectDownloadWindow("Stellaris");
+            frmDwn.tabMain.SelectedIndex = 1;
+            Find<Button>(frmDwn, "btnUpadate").PerformClick();
+            Find<ComboBox>(frmDwn, "cboIpMode").SelectedIndex = 0;
+            string[] strmValues = { "10", "77", "0", "9", "255", "255", "255", "0", "10", "77", "0", "1", "10", "77", "0", "20" };
+            string[] strmBoxes = { "txtIPAdd", "txtSubnetMask", "txtDefault", "txtRemoteIP" };
+            for (int i = 0; i < 16; i++)
+            {
+                Find<TextBox>(frmDwn, strmBoxes[i / 4] + (i % 4 + 1)).Text = strmValues[i];
+            }
+            Find<TextBox>(frmDwn, "txtModuleName").Text = "Line 7";
+            Find<Button>(frmDwn, "btnOK").PerformClick();
+            clsAllConfigParameters omConfig = clsGlobalVariables.ogAppdata.omAllConfigParameters;
+            Assert.Equal(0x0A4D0009u, omConfig.uimIpAddress);
+            Assert.Equal(0xFFFFFF00u, omConfig.uimSubnetMask);
+            Assert.Equal(0x0A4D0014u, omConfig.omConfigParameters.omDrv2PortSettings.uimDrv2ServerRemoteIp);
+            Assert.Equal("Line 7", System.Text.Encoding.ASCII.GetString(omConfig.btpModName).TrimEnd('\0'));
+
+            Find<Button>(frmDwn, "btnUpadate").PerformClick();
+            Find<TextBox>(frmDwn, "txtIPAdd2").Text = "";
+            lmMessages.Clear();
+            Find<Button>(frmDwn, "btnOK").PerformClick();
+            Assert.Equal(new[] { ResrcF.GetString("MsgPlsEnterIpAddress") }, lmMessages);
+            Assert.Equal(0x0A4D0009u, omConfig.uimIpAddress);
+            Assert.True(Find<Button>(frmDwn, "btnOK").Enabled);
+        }
+
+        [Fact]
+        public void ConfigureWithNoDeviceAnsweringEndsInTheCommunicationError()
+        {
+            frmDownload frmDwn = NewProjectDownloadWindow("Stellaris");
+            ClickDevice(frmDwn, "10.77.0.2");
+            Find<TextBox>(frmDwn, "txtMacAddChar6").Text = "09";
+            Find<TextBox>(frmDwn, "txtIPAddChar4").Text = "099";
+            lmMessages.Clear();
+            frmDwn.btnConfigure.PerformClick();
+            for (int i = 0; i < 50 && lmMessages.Count < 2; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.Equal(new[] { ResrcF.GetString("Please Ckeck Address"), ResrcF.GetString("Communication Error") }, lmMessages);
+            Assert.True(frmDwn.btnConfigure.Enabled);
+        }
+
+        [Fact]
+        public void LocatorReplyIsTakenOnlyWithItsChecksum()
+        {
+            byte[] btReply = new byte[84];
+            new byte[] { 0xFF, 0x54, 0x7B, 0, 0, 10, 77, 0, 2, 2, 0x77, 0, 0, 0, 1 }.CopyTo(btReply, 0);
+            btReply[19] = (byte)'G';
+            btReply[62] = 0x48;
+            btReply[63] = 0x1F;
+            btReply[83] = (byte)(0x100 - btReply.Take(60).Concat(btReply.Skip(61).Take(21)).Sum(b => b));
+            clsLocator omLocator = new clsLocator();
+            Assert.True(omLocator.GetPacket(btReply));
+            Assert.Equal("02:77:00:00:00:01", omLocator.ConvertToMACAddress(omLocator.BtArrMacAddress));
+            Assert.Equal("10.77.0.2", omLocator.ConvertToIPAddress(omLocator.BtArrIpAddress));
+            Assert.Equal("G", omLocator.ConvertToTitle(omLocator.BtArrAppTittle));
+            Assert.Equal("Enabled", omLocator.GetFirmwareDownloadStatus(omLocator.btFirmwareDownload));
+            Assert.Equal("Tiva", omLocator.GetTypeofHW(btReply[62], btReply[63]));
+            Assert.Equal("Stellaris", omLocator.GetTypeofHW(0xFF, 0xFF));
+            btReply[60] = 1;
+            btReply[82] = 1;
+            Assert.True(omLocator.GetPacket(btReply));
+            btReply[20] = 1;
+            Assert.False(omLocator.GetPacket(btReply));
+            Assert.Null(omLocator.ConvertToMACAddress(new byte[6]));
+        }
+
+        [Fact]
+        public void BootpReplyCarriesTheAddressesFileAndMemoryOffset()
+        {
+            byte[] btRequest = new byte[300];
+            new byte[] { 1, 1, 6, 0, 0xDE, 0xAD, 0xBE, 0xEF }.CopyTo(btRequest, 0);
+            new byte[] { 2, 0x77, 0, 0, 0, 1 }.CopyTo(btRequest, 28);
+            clsBOOTPProtocol omBootp = new clsBOOTPProtocol();
+            omBootp.SetDataOfBootpProtocol(btRequest);
+            omBootp.StrFirmwareFileName = "/tmp/Firmware.bin";
+            clsEflash omEflash = new clsEflash(null);
+            byte[] btReply = omBootp.GetDataOfBootpProtocol(omEflash.ConvertStringToByteArray("10.77.0.2"), omEflash.ConvertStringToByteArray("10.77.0.1"), omEflash.ConvertStringToByteArrayOfResetKey("00:02:40:00"), 1);
+            Assert.Equal(300, btReply.Length);
+            Assert.Equal(new byte[] { 2, 1, 6, 0, 0xDE, 0xAD, 0xBE, 0xEF }, btReply.Take(8));
+            Assert.Equal(new byte[] { 10, 77, 0, 2, 10, 77, 0, 1 }, btReply.Skip(16).Take(8));
+            Assert.Equal(new byte[] { 2, 0x77, 0, 0, 0, 1 }, btReply.Skip(28).Take(6));
+            Assert.Equal("/tmp/Firmware.bin", System.Text.Encoding.ASCII.GetString(btReply, 108, 128).TrimEnd('\0'));
+            Assert.Equal(new byte[] { 0, 2, 0x40, 0, 0x22, 0x22, 0x22, 1 }, btReply.Skip(236).Take(8));
+            Assert.Equal("02.77.00.00.00.01", omEflash.ConvertToString(omBootp.BtArrHardwareAddress, 6));
+        }
+
+        [Fact]
+        public void AddressFieldsRefuseBadInputWithTheirMessages()
+        {
+            frmDownload frmDwn = NewProjectDownloadWindow("Stellaris");
+            ClickDevice(frmDwn, "10.77.0.2");
+            Find<TextBox>(frmDwn, "txtMacAddChar3").Text = "";
+            lmMessages.Clear();
+            frmDwn.btnConfigure.PerformClick();
+            foreach (string strBox in new[] { "txtMacAddChar1", "txtMacAddChar2", "txtMacAddChar3", "txtMacAddChar4", "txtMacAddChar5", "txtMacAddChar6" })
+            {
+                Find<TextBox>(frmDwn, strBox).Text = "00";
+            }
+            frmDwn.btnConfigure.PerformClick();
+            Assert.Equal(new[] { ResrcF.GetString("Enter MAC Address"), "Enter Valid MAC Address" }, lmMessages);
+            Assert.False(clsGeneralFunction.IsValidMACAddress(new KeyPressEventArgs('g')));
+            Assert.True(clsGeneralFunction.IsValidMACAddress(new KeyPressEventArgs('F')));
+            Assert.False(clsGeneralFunction.IsValidIPAddress(new KeyPressEventArgs('.')));
+
+            lmMessages.Clear();
+            TextBox txtIPAdd1 = Find<TextBox>(frmDwn, "txtIPAdd1");
+            txtIPAdd1.Text = "224";
+            Assert.Equal("223", txtIPAdd1.Text);
+            txtIPAdd1.Text = "127";
+            Assert.Equal("1", txtIPAdd1.Text);
+            Assert.Equal(new[] { ResrcF.GetString("msgIpAdd"), "Please select IP address other than loop back address" }, lmMessages);
+        }
+    }
+}
