@@ -165,7 +165,6 @@ namespace ProjGateway
             // 
             // flowLayoutPanel1
             // 
-            this.flowLayoutPanel1.AutoScroll = true;
             this.flowLayoutPanel1.AutoSize = true;
             this.flowLayoutPanel1.Controls.Add(this.btnNext);
             this.flowLayoutPanel1.Controls.Add(this.lklblClickhere);
