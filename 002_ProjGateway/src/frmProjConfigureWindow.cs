@@ -92,13 +92,6 @@ namespace ProjGateway
                 {
                     strmProjectPath = strmProjectPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
                 }
-                if (File.Exists(Path.Combine(strmProjectPath, strmProjectName + clsGlobalVariables.PROJ_FILE_EXTENSION)))
-                {
-                    if (MessageBox.Show(ResrcF.GetString("msgProjectFileExists"), clsGlobalVariables.GATEWAY_SOFT_CAPTION, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
-                    {
-                        return;
-                    }
-                }
                 clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName = strmProjectName;
                 clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath = strmProjectPath;
                 clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType = cboDeviceType.Text;

@@ -6,16 +6,10 @@ using System.Windows.Forms;
 namespace Crownwood.DotNetMagic.Common
 {
     /// <summary>
-    /// The visual styles a form can take.
+    /// The visual style a form takes, by number.
     /// </summary>
     public enum VisualStyle
     {
-        IDE2005,
-        Office2003,
-        Office2007Blue,
-        Office2007Silver,
-        Office2007Black,
-        Plain
     }
 }
 

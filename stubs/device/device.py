@@ -9,7 +9,6 @@ settings; run it inside its network namespace (stubs/device/netns.sh), as root.
 """
 import argparse
 import os
-import random
 import re
 import select
 import socket

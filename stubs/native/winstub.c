@@ -1,5 +1,5 @@
 /* Stand-in for the Windows API calls the gateway program makes (KERNEL32 profile (INI) calls and
-   GetShortPathName, IPHLPAPI GetIpAddrTable). Built as libwinstub.so and mapped to the DLL names
+   GetShortPathName). Built as libwinstub.so and mapped to the DLL names
    of the program's DllImports by <dllmap> in its config, so they answer under Mono on Linux. */
 #define _GNU_SOURCE
 #include <stdio.h>
@@ -8,10 +8,6 @@
 #include <strings.h>
 #include <stdint.h>
 #include <ctype.h>
-#include <ifaddrs.h>
-#include <net/if.h>
-#include <netinet/in.h>
-#include <arpa/inet.h>
 
 typedef uint16_t WCHAR;
 
@@ -192,43 +188,4 @@ int GetShortPathName(const char *lpszLongPath, char *lpszShortPath, int cchBuffe
 	if (len + 1 > cchBuffer) return len + 1;
 	memcpy(lpszShortPath, lpszLongPath, len + 1);
 	return len;
-}
-
-/* MIB_IPADDRROW as Windows lays it out; addresses in network byte order. */
-typedef struct { uint32_t dwAddr, dwIndex, dwMask, dwBCastAddr, dwReasmSize; uint16_t unused1, wType; } row_t;
-
-static int cmp(const void *a, const void *b)
-{
-	uint32_t x = ntohl(((const row_t *)a)->dwAddr), y = ntohl(((const row_t *)b)->dwAddr);
-	return x < y ? -1 : x > y;
-}
-
-/* The machine's IPv4 addresses as a MIB_IPADDRTABLE: dwNumEntries, then the rows. A missing or
-   too small buffer gives ERROR_INSUFFICIENT_BUFFER (122) with the size needed in *pdwSize. */
-int GetIpAddrTable(void *pIpAddrTable, uint32_t *pdwSize, int bOrder)
-{
-	struct ifaddrs *ifs, *a;
-	uint32_t n = 0, need;
-	row_t *r;
-	if (!pdwSize) return 87;
-	if (getifaddrs(&ifs)) return 1;
-	for (a = ifs; a; a = a->ifa_next) n += a->ifa_addr && a->ifa_addr->sa_family == AF_INET;
-	need = 4 + n * sizeof(row_t);
-	if (!pIpAddrTable || *pdwSize < need) return *pdwSize = need, freeifaddrs(ifs), 122;
-	*(uint32_t *)pIpAddrTable = n;
-	r = (row_t *)((char *)pIpAddrTable + 4);
-	for (a = ifs; a; a = a->ifa_next) {
-		if (!a->ifa_addr || a->ifa_addr->sa_family != AF_INET) continue;
-		memset(r, 0, sizeof *r);
-		r->dwAddr = ((struct sockaddr_in *)a->ifa_addr)->sin_addr.s_addr;
-		r->dwMask = a->ifa_netmask ? ((struct sockaddr_in *)a->ifa_netmask)->sin_addr.s_addr : 0;
-		r->dwBCastAddr = (r->dwAddr & r->dwMask) | ~r->dwMask;
-		r->dwIndex = if_nametoindex(a->ifa_name);
-		r->dwReasmSize = 65535;
-		r->wType = 1;
-		r++;
-	}
-	if (bOrder) qsort((char *)pIpAddrTable + 4, n, sizeof(row_t), cmp);
-	freeifaddrs(ifs);
-	return 0;
 }
