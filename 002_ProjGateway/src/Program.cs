@@ -16,7 +16,8 @@ namespace ProjGateway
         [STAThread]
         static void Main()
         {
-            // Another process with the same name stops start-up, so only one instance runs.
+            // Another process with the same name and executable stops start-up, so only one
+            // instance runs.
             System.Diagnostics.Process oPrevProc = CheckInstance();
             if ((oPrevProc != null))
             {
@@ -80,7 +81,7 @@ namespace ProjGateway
             {
                 if (ChkProcess.Id != CurProcess.Id)
                 {
-                    if ((System.Reflection.Assembly.GetExecutingAssembly().Location) == CurProcess.MainModule.FileName)
+                    if ((System.Reflection.Assembly.GetExecutingAssembly().Location) == ChkProcess.MainModule.FileName)
                     {
                         return ChkProcess;
                     }

@@ -263,9 +263,9 @@ namespace ProjGateway
             // the loop below throws.
             System.Resources.ResourceManager lcmRm = new System.Resources.ResourceManager("ProjGateway.Strings", typeof(frmMain).Assembly);
             string strModName = lcmRm.GetString("ModuleNamemiscellaneous");
-            // Characters past MOD_NAME_LEN are skipped, so a long name is cut to 40 bytes. A
-            // shorter name leaves the earlier contents of the remaining bytes in place, since the
-            // array is not cleared first.
+            // Characters past MOD_NAME_LEN are skipped, so a long name is cut to 40 bytes. The
+            // array is cleared first, so the bytes after a shorter name are zero.
+            btmModName = new byte[MOD_NAME_LEN];
             for (int i = 0; i < strModName.Length; i++)
             {
                 if (i < MOD_NAME_LEN)

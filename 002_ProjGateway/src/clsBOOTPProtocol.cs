@@ -282,9 +282,11 @@ namespace ProjGateway
         /// <param name="btArrData">Received packet</param>
         public void SetDataOfBootpProtocol(byte[] btArrData)
         {
-            // The buffers are reallocated so no bytes are left over from an earlier packet. The
-            // string fields are not cleared, so each call adds the new characters onto whatever
-            // text is already there.
+            // The buffers are reallocated and the string fields cleared, so no bytes or text are
+            // left over from an earlier packet.
+            strFirmwareFileName = null;
+            strHostName = null;
+            strVendorName = null;
             btArrTransactionId = new byte[4];
             btArrSecs = new byte[2];
             btArrUnUsed = new byte[2];
@@ -449,8 +451,8 @@ namespace ProjGateway
             for (int iIndex = 0; iIndex < clsGlobalVariables.igFirmwareFileNameLength; iIndex++)
             {
                 // This runs once for each byte of the field, which gives the same result as one
-                // call. It fills the buffer from the current StrFirmwareFileName, and any earlier
-                // bytes past the end of a shorter name stay in place.
+                // call. It fills the buffer from the current StrFirmwareFileName, and the bytes
+                // past the end of the name are zero.
                 ConvertstringToByteArray(strFirmwareFileName);
                 btArrPacket[BTFIRMWAREFILENAME + iIndex] = btArrFirmwareFileName[iIndex];
             }
@@ -474,9 +476,15 @@ namespace ProjGateway
                 return;
             }
             int iIndex = 0;
+            // The field holds 128 bytes: the rest of the buffer is cleared, and a longer name is
+            // cut to the field.
+            Array.Clear(btArrFirmwareFileName, 0, btArrFirmwareFileName.Length);
             foreach (char chItem in strFileName.ToCharArray())
             {
-                btArrFirmwareFileName[iIndex] = Convert.ToByte(chItem);
+                if (iIndex < btArrFirmwareFileName.Length)
+                {
+                    btArrFirmwareFileName[iIndex] = Convert.ToByte(chItem);
+                }
                 iIndex++;
             }
         }

@@ -113,17 +113,15 @@ namespace ProjGateway
         [Browsable(true)]
         public string strpDriverName
         {
-            // The driver name is set only through BlockData.
             get
             {
                 // Returns the stored driver name.
                 return strmDriverName;
             }
-            // The setter assigns to its own parameter, so the stored name is not changed.
             set
             {
-                // Overwrites the incoming value only.
-                value = strmDriverName;
+                // Stores the new driver name.
+                strmDriverName = value;
             }
         }
 

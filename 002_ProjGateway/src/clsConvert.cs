@@ -20,7 +20,7 @@ namespace ProjGateway
             // The length goes out as one byte ahead of the text, so Convert.ToByte throws
             // OverflowException for strings longer than 255 characters.
             m_lmData.Add(Convert.ToByte(strvData.Length));
-            if (strvData.Length > 0 && strvData.Length < 250)
+            if (strvData.Length > 0 && strvData.Length < 256)
             {
             for (int i = 0; i < strvData.Length; i++)
             {
@@ -137,9 +137,8 @@ namespace ProjGateway
         /// <param name="lmData">the List<byte> to be converted</param>
         public static void ListBytesToData(ref List<Byte> lmData, ref Byte[] btrData)
         {
-            // Fills the caller's array in place, so its length sets how many bytes are taken. The
-            // counter is a Byte.
-            for (Byte i = 0; i <= btrData.Length - 1; i++)
+            // Fills the caller's array in place, so its length sets how many bytes are taken.
+            for (int i = 0; i <= btrData.Length - 1; i++)
             {
                 btrData[i] = lmData[0];
                 lmData.RemoveAt(0);
@@ -218,8 +217,8 @@ namespace ProjGateway
         public static void ListBytesToData(ref List<Byte> lmData, ref UInt16[] uirData)
         {
             // Each element takes two bytes, low byte first. The array length decides how many
-            // bytes are consumed, and the counter is a Byte.
-            for (Byte x = 0; x <= (uirData.Length - 1); x++)
+            // bytes are consumed.
+            for (int x = 0; x <= (uirData.Length - 1); x++)
             {
                 uirData[x] = 0;
                 for (byte i = 0; i <= (sizeof(UInt16) - 1); i++)
@@ -241,7 +240,7 @@ namespace ProjGateway
         public static void ListBytesToData(ref List<Byte> lmData, ref UInt32[] uirData)
         {
             // Each element takes four bytes, low byte first, in array order.
-            for (Byte x = 0; x <= (uirData.Length - 1); x++)
+            for (int x = 0; x <= (uirData.Length - 1); x++)
             {
                 uirData[x] = 0;
                 for (byte i = 0; i <= (sizeof(UInt32) - 1); i++)

@@ -240,8 +240,9 @@ namespace ProjGateway
                 // to remove IPV6 Address from List.
                 iparrAddress = RemoveIPV6Address(host.AddressList);
 
-                // to check IPAddress should not be a loopback.
-                if (IPAddress.IsLoopback(iparrAddress[0]) == false)
+                // to check IPAddress should not be a loopback. With no IPv4 address the first
+                // entry is null, and the loop goes on waiting.
+                if (iparrAddress[0] != null && IPAddress.IsLoopback(iparrAddress[0]) == false)
                 {
                     // Condtition to break while. Because IPAdress is not loopback.
                     blnstopWhile = true;
@@ -255,8 +256,8 @@ namespace ProjGateway
             // to hangle while condition timer stop.
             tmrBreakWhile.Stop();
 
-            // Condition to check IPAddess should not be a loopback.
-            if (IPAddress.IsLoopback(iparrAddress[0]) == true)
+            // Condition to check IPAddess should not be a loopback, nor missing.
+            if (iparrAddress[0] == null || IPAddress.IsLoopback(iparrAddress[0]) == true)
             {
                 // to stop progress bar.
                 omfrmDownload.pbImage.Visible = false;
@@ -372,9 +373,12 @@ namespace ProjGateway
                                                 if (strTIVA != ResrcF.GetString("TivaHWDisplayName"))
                                                 {
                                                     sktBOOTP.Close();
-                                                    // Returns without stopping the timeout timer or
-                                                    // releasing the Abort handler, so the timer can
-                                                    // still fire afterwards.
+                                                    // The timeout timer is stopped and the Abort
+                                                    // handler released, as on the other exits, so
+                                                    // neither acts after this run.
+                                                    tmrTimeOut.Enabled = false;
+                                                    tmrTimeOut.Stop();
+                                                    omfrmDownload.btnAbort.Click -= new EventHandler(btnAbort_Click);
                                                     return 11;
                                                 }
                                             }
@@ -383,6 +387,9 @@ namespace ProjGateway
                                                 if (strTIVA != ResrcF.GetString("StellarisHWDisplayName"))
                                                 {
                                                     sktBOOTP.Close();
+                                                    tmrTimeOut.Enabled = false;
+                                                    tmrTimeOut.Stop();
+                                                    omfrmDownload.btnAbort.Click -= new EventHandler(btnAbort_Click);
                                                     return 11;
                                                 }
                                             }
@@ -525,6 +532,10 @@ namespace ProjGateway
                                                                     // Ends the outer BOOTP loop so that no further
                                                                     // socket calls run after the return.
                                                                     ugAbortBOOTP = 1;
+                                                                    // Stopped so the timeout does not report a
+                                                                    // communication error after this return.
+                                                                    tmrTimeOut.Enabled = false;
+                                                                    tmrTimeOut.Stop();
 
                                                                     // to shutdown all sokets.
                                                                     sktBOOTP.Shutdown(SocketShutdown.Both);

@@ -57,20 +57,24 @@ namespace ProjGateway
             {
                 objTcpClient = new TcpClient();
                 objTcpClient.Connect(strmIPAddress,ETH_PORT);
+                // The timeout is set before the greeting, so no Read can block with no limit.
+                objTcpClient.ReceiveTimeout = imTimeOut;
                 objNwStream = objTcpClient.GetStream();
                 byte[] bytesToSend = new byte[] { 0x01, 0x02, 0x03, 0x04 };
                 objNwStream.Write(bytesToSend, 0, 4);
                 byte[] bytesToRead1 = new byte[4];
                 objNwStream.Read(bytesToRead1, 0, 4);
 
-                // The timeout is set only after the greeting, so that first Read can block with no
-                // limit.
-                objTcpClient.ReceiveTimeout = imTimeOut;
                 objNwStream.Write(byteArray, 0, byteArray.Length);
                 byte[] bytesToRead = new byte[btmByteToRead];
-                // A single Read can return fewer bytes than requested. The rest of the buffer
-                // stays zero, and the caller is not told.
-                objNwStream.Read(bytesToRead, 0, btmByteToRead);
+                // A single Read can return fewer bytes than requested, so reading goes on until
+                // the buffer is full or the device closes the connection.
+                int imBytesRead = 0;
+                int imCount;
+                while (imBytesRead < btmByteToRead && (imCount = objNwStream.Read(bytesToRead, imBytesRead, btmByteToRead - imBytesRead)) > 0)
+                {
+                    imBytesRead += imCount;
+                }
                 objTcpClient.Close();
                 objNwStream.Close();objNwStream.Dispose();
                 return bytesToRead;
@@ -129,11 +133,12 @@ namespace ProjGateway
                     // The length bytes are passed low then high. This assumes ListBytesToData
                     // combines them in that order.
                     clsConvert.ListBytesToData(ref FieldLen, ref usiByteToRead);
-                    // The end index is (data length - 1) + 11. For length 5, the data fills
-                    // indices 11 to 15 and the checksum is at index 16. Convert.ToByte throws if
-                    // the result exceeds 255, and an index of 46 or more, from a length of 36 or
-                    // more, is past the response buffer.
-                    usiByteToRead = Convert.ToByte((usiByteToRead - 1) + DATA_LEN_HI_POS + 2); //length of fields and CC
+                    // The length covers the status byte and the data, so the checksum index is
+                    // data length + 11. For length 5, the status and data fill indices 11 to 15
+                    // and the checksum is at index 16. Convert.ToByte throws if the result exceeds
+                    // 255, and an index of 46 or more, from a length of 35 or more, is past the
+                    // response buffer.
+                    usiByteToRead = Convert.ToByte(usiByteToRead + DATA_LEN_HI_POS + 2); //length of fields and CC
                     for (byte bty = DATA_LEN_HI_POS + 2; bty < usiByteToRead; bty++)
                     {
                         DataList.Add(btaRespPacket[bty]);

@@ -37,10 +37,10 @@ namespace ProjGateway
             {
                 btArrFirmware = File.ReadAllBytes(strmFirmwareFilename);
 
-                for (int i = 0; i < (btArrFirmware.Length); i++)
+                // The check reads up to i + 18, so the search stops 18 bytes before the end of the
+                // file, and a marker found later than that is not taken.
+                for (int i = 0; i < (btArrFirmware.Length - 18); i++)
                 {
-                    // The check reads up to i + 18 without a bounds test, so a marker found within
-                    // 18 bytes of the end of the file causes an out-of-range exception.
                     if (btArrFirmware[i] == FirmwareValidationByte[0] && btArrFirmware[i + 1] == FirmwareValidationByte[1] && btArrFirmware[i + 2] == FirmwareValidationByte[2] && btArrFirmware[i + 3] == FirmwareValidationByte[3]  && btArrFirmware[i + 4] == FirmwareValidationByte[4]  && btArrFirmware[i + 5] == FirmwareValidationByte[5] )
                     {
                         if (Convert.ToChar(btArrFirmware[i + 7]) == 'V')
@@ -49,9 +49,9 @@ namespace ProjGateway
                             strFwVer = strFwVer + Convert.ToChar(btArrFirmware[i + 9]).ToString();
                             strFwVer = strFwVer + Convert.ToChar(btArrFirmware[i + 10]).ToString();
 
-                            // SoftVer starts as null, and adding a string to null gives just that
-                            // string, so this holds only the two-digit hex form of byte 15.
-                            SoftVer += Convert.ToString(btArrFirmware[i + 15], 16).PadLeft(2, '0').ToString();
+                            // This holds only the two-digit hex form of byte 15 of the current
+                            // candidate.
+                            SoftVer = Convert.ToString(btArrFirmware[i + 15], 16).PadLeft(2, '0').ToString();
 
                             // The firmware string is built as char(+17) "-" hex(+18) "-" hex(+15)
                             // "-" followed by chars +8 to +10. For example, 'A', 0x05, 0x1C and
@@ -88,7 +88,8 @@ namespace ProjGateway
                         btvRetFirmware = 0;
                         btArrDriver1 = File.ReadAllBytes(strmDriver1FileName);
 
-                        for (int i = 0; i < (btArrDriver1.Length); i++)
+                        // The check reads up to i + 19, so the search stops 19 bytes before the end.
+                        for (int i = 0; i < (btArrDriver1.Length - 19); i++)
                         {
                             if (btArrDriver1[i] == Driver1ValidationByte[0] && btArrDriver1[i + 1] == Driver1ValidationByte[1] && btArrDriver1[i + 2] == Driver1ValidationByte[2] && btArrDriver1[i + 3] == Driver1ValidationByte[3] && btArrDriver1[i + 4] == Driver1ValidationByte[4] && btArrDriver1[i + 5] == Driver1ValidationByte[5])
                             {
@@ -132,7 +133,7 @@ namespace ProjGateway
                     {
                         btvRetFirmware = 0;
                         btArrDriver2 = ReadFile(strmDriver2FileName);
-                        for (int i = 0; i < (btArrDriver2.Length); i++)
+                        for (int i = 0; i < (btArrDriver2.Length - 19); i++)
                         {
                             if (btArrDriver2[i] == Driver2ValidationByte[0] && btArrDriver2[i + 1] == Driver2ValidationByte[1] && btArrDriver2[i + 2] == Driver2ValidationByte[2] && btArrDriver2[i + 3] == Driver2ValidationByte[3] && btArrDriver2[i + 4] == Driver2ValidationByte[4] && btArrDriver2[i + 5] == Driver2ValidationByte[5])
                             {
@@ -142,11 +143,10 @@ namespace ProjGateway
                                     strDvr2Ver = strDvr2Ver + Convert.ToChar(btArrDriver2[i + 9]).ToString();
                                     strDvr2Ver = strDvr2Ver + Convert.ToChar(btArrDriver2[i + 10]).ToString();
 
+                                    // As for driver 1: hex(+17)-hex(+18)-hex(+19)- followed by the
+                                    // version characters.
                                     strm3Ver = Convert.ToString(btArrDriver2[i + 17], 16).PadLeft(2, '0') + "-";
-                                    // This assignment replaces the string from the line above, so
-                                    // the driver 2 name is matched only on hex(+18)-hex(+19)-
-                                    // followed by the version characters.
-                                    strm3Ver = Convert.ToString(btArrDriver2[i + 18], 16).PadLeft(2, '0') + "-";
+                                    strm3Ver += Convert.ToString(btArrDriver2[i + 18], 16).PadLeft(2, '0') + "-";
                                     strm3Ver = strm3Ver + Convert.ToString(btArrDriver2[i + 19], 16).PadLeft(2, '0') + "-" + strDvr2Ver;
 
                                     if (strmDriver2FileName.Contains(strm3Ver))
@@ -169,99 +169,106 @@ namespace ProjGateway
                     return false;
                 }
                 FileStream fs = new FileStream(clsGlobalVariables.strgFirmwareFile, FileMode.Create, FileAccess.ReadWrite);
-                // Every byte of the image starts as 0xFF, and each file is then written over its
-                // region, so any gaps between regions stay 0xFF.
-                for (ulong i = 0; i < 234494; i++)
+                try
                 {
-                    fs.WriteByte(0xFF);
-                }
-                fs.Flush();
-                string strmAddress = null;
-                int igFirJavaAddrss = 0;
-
-                int igFirEndAddrss = 0;
-
-
-                clsUpdateLanguage UpdateLanuage=new clsUpdateLanguage();
-                strmAddress = UpdateLanuage.INIRead(clsGlobalVariables.strgConfigFile, "ADDRESS", "Firware", "");
-
-
-                // Load addresses are hex strings in the ADDRESS section of the config file. An
-                // empty or non-hex entry makes Convert.ToInt32 throw once the output file is
-                // already open.
-                igFirJavaAddrss = Convert.ToInt32(strmAddress, 16);
-                igFirEndAddrss = igFirJavaAddrss + (int)btArrFirmware.Length;
-                fs.Position = igFirJavaAddrss;
-                fs.Write(btArrFirmware, 0, btArrFirmware.Length);
-
-                string strmDvr1Add = null;
-                int igDvr1Addrss = 0;
-                int igDvr1EndAddrss = 0;
-                if (Convert.ToString(strmDriver1FileName) != "")
-                {
-                    strmDvr1Add = UpdateLanuage.INIRead(clsGlobalVariables.strgConfigFile, "ADDRESS", "Driver1", "");
-
-                    igDvr1Addrss = Convert.ToInt32(strmDvr1Add, 16);
-                    igDvr1EndAddrss = igDvr1Addrss + (int)btArrDriver1.Length;
-
-                    // Regions must appear in the order firmware, driver 1, driver 2, and must not
-                    // overlap. When driver 1 is absent its end stays 0, so driver 2 is only
-                    // checked against the upper bound.
-                    if (igFirEndAddrss > igDvr1Addrss)
+                    // Every byte of the image starts as 0xFF, and each file is then written over its
+                    // region, so any gaps between regions stay 0xFF.
+                    for (ulong i = 0; i < 234494; i++)
                     {
-                        // These early returns leave fs open, so the output file remains locked and
-                        // only partly written.
-                        MessageBox.Show(ResrcF.GetString("msgFileExceed"), ResrcF.GetString("Lynx Gateway"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        return false;
+                        fs.WriteByte(0xFF);
                     }
-                    fs.Position = igDvr1Addrss;
-                    fs.Write(btArrDriver1, 0, btArrDriver1.Length);
-                }
+                    fs.Flush();
+                    string strmAddress = null;
+                    int igFirJavaAddrss = 0;
 
-                string strmDvr2Add = null;
-                int igDvr2Addrss = 0;
-                int igDvr2EndAddrss = 0;
+                    int igFirEndAddrss = 0;
 
-                if (Convert.ToString(strmDriver2FileName) != "")
-                {
-                    strmDvr2Add = UpdateLanuage.INIRead(clsGlobalVariables.strgConfigFile, "ADDRESS", "Driver2", "");
 
-                    igDvr2Addrss = Convert.ToInt32(strmDvr2Add, 16);
-                    igDvr2EndAddrss = igDvr2Addrss + (int)btArrDriver2.Length;
-                    if (igDvr1EndAddrss > igDvr2Addrss)
+                    clsUpdateLanguage UpdateLanuage=new clsUpdateLanguage();
+                    strmAddress = UpdateLanuage.INIRead(clsGlobalVariables.strgConfigFile, "ADDRESS", "Firware", "");
+
+
+                    // Load addresses are hex strings in the ADDRESS section of the config file. An
+                    // empty or non-hex entry makes Convert.ToInt32 throw, and the finally below
+                    // closes the output file.
+                    igFirJavaAddrss = Convert.ToInt32(strmAddress, 16);
+                    igFirEndAddrss = igFirJavaAddrss + (int)btArrFirmware.Length;
+                    fs.Position = igFirJavaAddrss;
+                    fs.Write(btArrFirmware, 0, btArrFirmware.Length);
+
+                    string strmDvr1Add = null;
+                    int igDvr1Addrss = 0;
+                    int igDvr1EndAddrss = igFirEndAddrss;
+                    if (Convert.ToString(strmDriver1FileName) != "")
                     {
-                        MessageBox.Show(ResrcF.GetString("msgFileExceed"), ResrcF.GetString("Lynx Gateway"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        return false;
+                        strmDvr1Add = UpdateLanuage.INIRead(clsGlobalVariables.strgConfigFile, "ADDRESS", "Driver1", "");
+
+                        igDvr1Addrss = Convert.ToInt32(strmDvr1Add, 16);
+                        igDvr1EndAddrss = igDvr1Addrss + (int)btArrDriver1.Length;
+
+                        // Regions must appear in the order firmware, driver 1, driver 2, and must not
+                        // overlap. When driver 1 is absent its end stays the firmware end, so driver 2
+                        // is checked against the firmware.
+                        if (igFirEndAddrss > igDvr1Addrss)
+                        {
+                            MessageBox.Show(ResrcF.GetString("msgFileExceed"), ResrcF.GetString("Lynx Gateway"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return false;
+                        }
+                        fs.Position = igDvr1Addrss;
+                        fs.Write(btArrDriver1, 0, btArrDriver1.Length);
                     }
 
-                    // Only the driver 2 start address is checked against the image size. Writing
-                    // past 234494 makes the file longer rather than failing.
-                    if (igDvr2Addrss > 234494)
+                    string strmDvr2Add = null;
+                    int igDvr2Addrss = 0;
+                    int igDvr2EndAddrss = 0;
+
+                    if (Convert.ToString(strmDriver2FileName) != "")
                     {
-                        MessageBox.Show(ResrcF.GetString("msgFileExceed"), ResrcF.GetString("Lynx Gateway"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        return false;
+                        strmDvr2Add = UpdateLanuage.INIRead(clsGlobalVariables.strgConfigFile, "ADDRESS", "Driver2", "");
+
+                        igDvr2Addrss = Convert.ToInt32(strmDvr2Add, 16);
+                        igDvr2EndAddrss = igDvr2Addrss + (int)btArrDriver2.Length;
+                        if (igDvr1EndAddrss > igDvr2Addrss)
+                        {
+                            MessageBox.Show(ResrcF.GetString("msgFileExceed"), ResrcF.GetString("Lynx Gateway"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return false;
+                        }
+
+                        // The driver 2 end address is checked against the image size, so no write
+                        // runs past 234494.
+                        if (igDvr2EndAddrss > 234494)
+                        {
+                            MessageBox.Show(ResrcF.GetString("msgFileExceed"), ResrcF.GetString("Lynx Gateway"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return false;
+                        }
+                        fs.Position = igDvr2Addrss;
+                        fs.Write(btArrDriver2, 0, btArrDriver2.Length);
                     }
-                    fs.Position = igDvr2Addrss;
-                    fs.Write(btArrDriver2, 0, btArrDriver2.Length);
+
+                    byte byt = 0;
+                    // The stream is closed before the checksum so that CalculateChecksum reads the
+                    // finished image. The checksum byte is then appended as the final byte of the
+                    // file.
+                    fs.Close(); //Close created file 
+                    fs.Dispose();
+
+                    byt = clsGeneralFunction.CalculateChecksum(clsGlobalVariables.strgFirmwareFile);
+                    fs = new FileStream(clsGlobalVariables.strgFirmwareFile, FileMode.Open, FileAccess.ReadWrite);
+                    long pos = fs.Length;
+                    fs.Position = pos;
+                    fs.WriteByte(byt);
+
+                    fs.Close();
+                    fs.Dispose();
+
+                    return true; //Returning true i file is created
                 }
-
-                byte byt = 0;
-                // The stream is closed before the checksum so that CalculateChecksum reads the
-                // finished image. The checksum byte is then appended as the final byte of the
-                // file.
-                fs.Close(); //Close created file 
-                fs.Dispose();
-
-                byt = clsGeneralFunction.CalculateChecksum(clsGlobalVariables.strgFirmwareFile);
-                fs = new FileStream(clsGlobalVariables.strgFirmwareFile, FileMode.Open, FileAccess.ReadWrite);
-                long pos = fs.Length;
-                fs.Position = pos;
-                fs.WriteByte(byt);
-
-                fs.Close();
-                fs.Dispose();
-
-                return true; //Returning true i file is created
+                finally
+                {
+                    // The stream is closed on every exit, an early return or an exception included, so
+                    // the image file is not left open.
+                    fs.Close();
+                }
 
 
             }

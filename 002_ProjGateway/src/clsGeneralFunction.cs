@@ -285,11 +285,13 @@ namespace ProjGateway
 
                 // The check runs after reading because the branding code is only known once the
                 // file has been loaded. A file with the wrong extension or another brand is
-                // rejected with the same message.
+                // rejected with the same message, and its data is replaced with the defaults.
                 if (Path.GetExtension(strmOpenFileName) != clsGlobalVariables.PROJ_FILE_EXTENSION ||
                     clsGlobalVariables.ogAppdata.omProductInfo.BrandingCode != ResrcF.GetString("Brand_Code"))
                 {
                     MessageBox.Show(ResrcF.GetString("msgInvalidFile"), clsGlobalVariables.GATEWAY_SOFT_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    clsGlobalVariables.ogAppdata = new clsAppdata();
+                    clsGlobalVariables.ogAppdata.omAllConfigParameters.DefaultSettings();
                     return false;
                 }
                 string strfFilePath = clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath;
@@ -490,12 +492,12 @@ namespace ProjGateway
                         return;
                     }
                 }
-		        // The unsaved-changes flag is cleared before the write is attempted, so it also
-		        // stays cleared when the write fails.
+		        // The unsaved-changes flag is cleared before the write is attempted, and set again
+		        // when the write fails.
 		        clsGlobalVariables.blnSaveFlage = false;
             if (clsProjFileHandaling.WriteProjectFile() == false)
             {
-                
+                clsGlobalVariables.blnSaveFlage = true;
                 MessageBox.Show("Error in writting file",clsGlobalVariables.GATEWAY_SOFT_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
@@ -538,6 +540,7 @@ namespace ProjGateway
 		            clsGlobalVariables.blnSaveFlage = false;
                     if (clsProjFileHandaling.WriteProjectFile() == false)
                     {
+                        clsGlobalVariables.blnSaveFlage = true;
                         MessageBox.Show("Error in writting file", clsGlobalVariables.GATEWAY_SOFT_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
@@ -566,11 +569,17 @@ namespace ProjGateway
                 {
                     case DialogResult.Yes:
                         // Only a null path is checked here. mnuFileSaveClick makes its own check
-                        // for an empty path.
+                        // for an empty path. A save that fails or is declined leaves the flag set,
+                        // and the project stays open as for Cancel.
                         if ((clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath != null))
                         {
                                  mnuFileSaveClick();   
                                clsGlobalVariables.btgTransparentMode = 0;                   
+                        }
+                        if (clsGlobalVariables.blnSaveFlage)
+                        {
+                            Program.frmMain.tlbSavebtn.Enabled = true;
+                            return false;
                         }
                         break;
                     case DialogResult.No:

@@ -383,6 +383,8 @@ namespace ProjGateway
             if (btLocatorLoadflag == 0)
             {
                 btLocatorLoadflag = 1;
+                // Each search starts with no reply seen, so the fallback below can run again.
+                blnmDeviceDetected = false;
                 ////get local ip address
                 IPHostEntry ipHost = Dns.GetHostEntry(Dns.GetHostName());
                 // The list is cleared once per call, not once per adapter. Replies from every IPv4
@@ -497,7 +499,8 @@ namespace ProjGateway
                                                 catch (Exception)
                                                 {
                                                     
-                                                    return;
+                                                    // Handed to the outer catch, which releases the socket and the busy flag.
+                                                    throw;
                                                 }
 
                                             }// if extra ends here
@@ -533,7 +536,14 @@ namespace ProjGateway
                         }
                         catch (Exception)
                         {
-                            
+                            // The socket and the busy flag are released, so a later search can
+                            // bind the port and run.
+                            if (Socket != null)
+                            {
+                                Socket.Close();
+                                Socket = null;
+                            }
+                            btLocatorLoadflag = 0;
                             return;
                         }
 
@@ -642,7 +652,8 @@ namespace ProjGateway
                                                 }
                                                 catch (Exception)
                                                 {
-                                                    return;
+                                                    // Handed to the outer catch, which releases the client and the busy flag.
+                                                    throw;
                                                 }
 
                                             }// if extra ends here
@@ -665,7 +676,11 @@ namespace ProjGateway
                         }
                         catch (Exception)
                         {
-                            
+                            // The client and the busy flag are released, so a later search can
+                            // bind the port and run.
+                            udpc.Close();
+                            udpc = null;
+                            btLocatorLoadflag = 0;
                             return;
                         }
 

@@ -201,8 +201,10 @@ namespace ProjGateway
                     }
                 }
 
-                // The stream stays open in Program.frmMain.OgFileReaderWriter after a save.
-                // Nothing is flushed or closed here, so the next save or load closes it.
+                // The stream stays open in Program.frmMain.OgFileReaderWriter after a save, and
+                // the next save or load closes it. It is flushed here, so the saved bytes are on
+                // disk.
+                Program.frmMain.OgFileReaderWriter.Flush();
                 return true;
 
 

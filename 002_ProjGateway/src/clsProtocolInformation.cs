@@ -63,10 +63,10 @@ namespace ProjGateway
             get { return strmDriver1Tag; }
             set
             {
-                // A tag of 10 characters has no room for Substring(9, 2), so any tag of length 10
-                // throws here. Tags of 9 characters or fewer clear the tag and all three derived
-                // codes. A null value throws on Length.
-                if (value.Length > 9)
+                // The three codes need a tag of at least 11 characters, as Substring(9, 2) reads
+                // offsets 9 and 10. Tags of 10 characters or fewer clear the tag and all three
+                // derived codes. A null value throws on Length.
+                if (value.Length > 10)
                 {
                     strmDriver1Tag = value;
                     // The code, variant and mode are the two characters at offsets 3, 6 and 9. For
@@ -139,9 +139,9 @@ namespace ProjGateway
             get { return strmDriver2Tag; }
             set
             {
-                // Same layout rule as Driver1Tag: more than 9 characters, with characters
+                // Same layout rule as Driver1Tag: more than 10 characters, with characters
                 // available at offsets 9 and 10.
-                if (value.Length > 9)
+                if (value.Length > 10)
                 {
                     strmDriver2Tag = value;
                     strmD2ProtocolCode = strmDriver2Tag.Substring(3, 2);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text;
 
 using System.Windows.Forms;
@@ -135,12 +136,12 @@ namespace ProjGateway
         #region private Methods
 
         /// <summary>
-        /// The foreach casts every top-level item to ToolStripMenuItem, so a separator or other
-        /// item type on the menu bar throws. The name check that follows cannot prevent this.
+        /// Only the menu items of the menu bar are visited, so a separator or other item type
+        /// there is skipped, as the name checks below skip them at the lower levels.
         /// </summary>
         private void LoadMenuStripLang(MenuStrip objMenuStrip)
         {
-            foreach (ToolStripMenuItem objToolStripChild in objMenuStrip.Items)
+            foreach (ToolStripMenuItem objToolStripChild in objMenuStrip.Items.OfType<ToolStripMenuItem>())
             {
                 if (objToolStripChild.GetType().Name == "ToolStripMenuItem")
                 {
@@ -158,10 +159,10 @@ namespace ProjGateway
                                         {
                                             if (((ToolStripMenuItem)objChild).HasDropDownItems)
                                             {
-                                                // This fourth level casts without a type check, so a
-                                                // separator there throws. Deeper levels are not
-                                                // visited.
-                                                foreach (ToolStripMenuItem objItem1 in ((ToolStripMenuItem)objChild).DropDown.Items)
+                                                // Only the menu items of this fourth level are
+                                                // visited, so a separator there is skipped. Deeper
+                                                // levels are not visited.
+                                                foreach (ToolStripMenuItem objItem1 in ((ToolStripMenuItem)objChild).DropDown.Items.OfType<ToolStripMenuItem>())
                                                 {
                                                     objItem1.Text = ResrcF.GetString(objItem1.Tag.ToString());
                                                 }

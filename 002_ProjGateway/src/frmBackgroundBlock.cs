@@ -287,10 +287,8 @@ namespace ProjGateway
                 {
                     // The stored fail value is looked up with imSelectedRowIndex, which is the row
                     // in whichever grid was edited last. It is used against the D1 collection
-                    // first and then against the D2 collection. A row index past the end of either
-                    // list throws. In the D1 case the outer catch resets the text; in the D2 case
-                    // the inner catch returns and leaves the text unchanged.
-                    if (clsGlobalVariables.ogAppdata.omD1BPDBlockGroup.almBPDBlockCollection.Count > 0)
+                    // first and then against the D2 collection, each only when it holds that row.
+                    if (clsGlobalVariables.ogAppdata.omD1BPDBlockGroup.almBPDBlockCollection.Count > imSelectedRowIndex)
                     {
                         uipvalue = clsGlobalVariables.ogAppdata.omD1BPDBlockGroup.almBPDBlockCollection[imSelectedRowIndex].uspFailValue;
 
@@ -301,7 +299,7 @@ namespace ProjGateway
                         }
                     }
 
-                    if (clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.almBPDBlockCollection.Count > 0)
+                    if (clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.almBPDBlockCollection.Count > imSelectedRowIndex)
                     {
                         try
                         {
@@ -364,9 +362,9 @@ namespace ProjGateway
             {
                 // A key other than a digit or backspace (char 8) cancels the whole cell edit and
                 // drops the key. For example, typing "12a" into a cell that held 7 puts 7 back,
-                // not "12". Pasted text never reaches KeyPress, so the Validating handler is the
-                // only check it gets.
-                dgBPDData.CancelEdit();
+                // not "12". The edit is cancelled in the grid that owns the edited text box. Pasted
+                // text never reaches KeyPress, so the Validating handler is the only check it gets.
+                ((IDataGridViewEditingControl)sender).EditingControlDataGridView.CancelEdit();
                 e.Handled = true;
             }
         }
@@ -604,8 +602,7 @@ namespace ProjGateway
         private void CreatBPDGrid(List<DataGridView> lrBPDDataGrid, byte btmNoOfGrid)
         {
             // Each pass replaces dgBPDData with the new grid. After the loop the field holds only
-            // the last grid created, and the EditingControlShowing and KeyPress handlers work on
-            // that field.
+            // the last grid created.
             for (byte iLoopVal = 0; iLoopVal < btmNoOfGrid; iLoopVal++)
             {
                 dgBPDData = new DataGridView();
@@ -697,8 +694,12 @@ namespace ProjGateway
                 if (clsGlobalVariables.blmBPDFirstTimeLoad || clsGlobalVariables.ogAppdata.omProtocolInfo.CheckBPDMode == (byte)(enmCheckBPDMode.CheckedDvr1) || clsGlobalVariables.ogAppdata.omProtocolInfo.CheckBPDMode == (byte)(enmCheckBPDMode.CheckBothdvr))
                     chkDriver1.Checked = true;
                 else
+                {
+                    // A master left out of the saved mode is not polled, as its box shows.
                     chkDriver1.Checked = false;
-                lmBPDDataGrid[0].Enabled = true;
+                    clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omDrv1GParameters.btmDrv1BckGndComm = (byte)(clsGlobalVariables.enmBckBlkEnbDsb.BckBlk_DISABLE);
+                }
+                lmBPDDataGrid[0].Enabled = chkDriver1.Checked;
             }
             else
             {
@@ -717,8 +718,9 @@ namespace ProjGateway
                 else
                 {
                     chkDriver2.Checked = false;
+                    clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omDrv2GParameters.btmDrv2BckGndComm = (byte)(clsGlobalVariables.enmBckBlkEnbDsb.BckBlk_DISABLE);
                 }
-                lmBPDDataGrid[1].Enabled = true;
+                lmBPDDataGrid[1].Enabled = chkDriver2.Checked;
             }
             else
             {

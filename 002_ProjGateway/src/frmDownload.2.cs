@@ -177,11 +177,11 @@ namespace ProjGateway
             Driver2SetData();
             /// To Save module name on file
             clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName = new byte[40];
-            // The loop runs over the length of the trimmed text but indexes the untrimmed text. A
-            // name such as "  ab" copies the two leading spaces and the 'a'.
+            // The name is stored without its leading and trailing spaces, so "  ab" is stored
+            // as "ab".
             for (wIndex = 0; wIndex <= txtModuleName.Text.Trim().Length - 1; wIndex++)
             {
-                clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName[wIndex] = Convert.ToByte(txtModuleName.Text[wIndex]);
+                clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName[wIndex] = Convert.ToByte(txtModuleName.Text.Trim()[wIndex]);
             }
             txtModuleName.Text = "";
             // The text box is rebuilt from all 40 bytes, zero padding included, so it shows
@@ -195,12 +195,13 @@ namespace ProjGateway
             {
                 if (txtNewPassword.Text == txtConfirmNewPassword.Text)
                 {
-                    // The web password is stored in a fixed 10-byte buffer with zero padding. More
-                    // than 10 characters makes the indexing throw.
+                    // The web password is stored without its leading and trailing spaces in a fixed
+                    // 10-byte buffer with zero padding. More than 10 characters makes the indexing
+                    // throw.
                     clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword = new byte[10];
                     for (wIndex = 0; wIndex <= txtNewPassword.Text.Trim().Length - 1; wIndex++)
                     {
-                        clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword[wIndex] = Convert.ToByte(txtNewPassword.Text[wIndex]);
+                        clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword[wIndex] = Convert.ToByte(txtNewPassword.Text.Trim()[wIndex]);
                     }
                 }
                 else
@@ -408,9 +409,8 @@ namespace ProjGateway
             // An empty first octet is allowed through so that the user can clear and retype it.
             if (((TextBox)sender).Text != "")
             {
-                // The pattern accepts 0 to 223 for the first octet. It also lets through 224 to
-                // 249, which are then kept as typed.
-                if (!System.Text.RegularExpressions.Regex.IsMatch(((TextBox)sender).Text.Trim(), @"^(?:223|2[0-4][0-9]|[01]?[0-9][0-9]?)$"))
+                // The pattern accepts 0 to 223 for the first octet.
+                if (!System.Text.RegularExpressions.Regex.IsMatch(((TextBox)sender).Text.Trim(), @"^(?:22[0-3]|2[01][0-9]|[01]?[0-9][0-9]?)$"))
                 {
                     // A failing positive value becomes the 223 maximum, and 0 or less becomes 1.
                     // The early return skips the focus move.
@@ -928,7 +928,10 @@ namespace ProjGateway
                     txtSlaveID.Enabled = false;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, ResrcF.GetString("Lynx Gateway"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
         }
     }
 }

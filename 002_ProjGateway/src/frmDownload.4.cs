@@ -83,7 +83,8 @@ namespace ProjGateway
 
             // Guards against the local IP and the remote IP being the same. Each octet goes
             // through Convert.ToInt32 first, so leading zeros do not matter: "010" and "10" give
-            // the same text. A non-numeric field throws here.
+            // the same text. The octets are joined with dots, so 1.23.x and 12.3.x differ. A
+            // non-numeric field throws here.
             if (cboIpMode.SelectedIndex == 0)
             {
                 string sIp = "";
@@ -91,11 +92,11 @@ namespace ProjGateway
 
                 // check IP and RIP can't same
                 if ((txtIPAdd1.Text != "") && (txtIPAdd2.Text != "") && (txtIPAdd3.Text != "") && (txtIPAdd4.Text != ""))
-                    sIp = Convert.ToInt32(txtIPAdd1.Text).ToString() + Convert.ToInt32(txtIPAdd2.Text).ToString() + Convert.ToInt32(txtIPAdd3.Text).ToString() + Convert.ToInt32(txtIPAdd4.Text).ToString();
+                    sIp = Convert.ToInt32(txtIPAdd1.Text).ToString() + "." + Convert.ToInt32(txtIPAdd2.Text).ToString() + "." + Convert.ToInt32(txtIPAdd3.Text).ToString() + "." + Convert.ToInt32(txtIPAdd4.Text).ToString();
 
 
                 if ((txtRemoteIP1.Text != "") && (txtRemoteIP2.Text != "") && (txtRemoteIP3.Text != "") && (txtRemoteIP4.Text != ""))
-                    sRIp = Convert.ToInt32(txtRemoteIP1.Text).ToString() + Convert.ToInt32(txtRemoteIP2.Text).ToString() + Convert.ToInt32(txtRemoteIP3.Text).ToString() + Convert.ToInt32(txtRemoteIP4.Text).ToString();
+                    sRIp = Convert.ToInt32(txtRemoteIP1.Text).ToString() + "." + Convert.ToInt32(txtRemoteIP2.Text).ToString() + "." + Convert.ToInt32(txtRemoteIP3.Text).ToString() + "." + Convert.ToInt32(txtRemoteIP4.Text).ToString();
 
                 // The comparison runs only when all eight fields are filled. Otherwise the
                 // required-field checks above and below report the gap.
@@ -462,7 +463,7 @@ namespace ProjGateway
                 ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
                 ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
 
-                if (((TextBox)sender).Text != "" && !System.Text.RegularExpressions.Regex.IsMatch(((TextBox)sender).Text.Trim(), "^(?:223|2[0-2][0-3]|[01]?[0-9][0-9]?)$"))
+                if (((TextBox)sender).Text != "" && !System.Text.RegularExpressions.Regex.IsMatch(((TextBox)sender).Text.Trim(), "^(?:22[0-3]|2[01][0-9]|[01]?[0-9][0-9]?)$"))
                 {
                     // A value that fails the pattern is clamped. Zero becomes "1" and anything
                     // else becomes MSG_MAX_223, then the warning is shown. Because of the early
@@ -617,18 +618,20 @@ namespace ProjGateway
 
         /// <summary>
         /// The handler is removed before it is added so that repeated calls leave exactly one
-        /// subscription and a single refresh per elapse.
+        /// subscription and a single refresh per elapse. The elapse is raised on this form's
+        /// thread, since the refresh changes its controls.
         /// </summary>
         public void RefreshLocator()
         {
+            this.tmrTimeOutForRefresh.SynchronizingObject = this;
             this.tmrTimeOutForRefresh.Elapsed -= new System.Timers.ElapsedEventHandler(this.tmrTimeOutForRefresh_Elapsed);
             this.tmrTimeOutForRefresh.Elapsed += new System.Timers.ElapsedEventHandler(this.tmrTimeOutForRefresh_Elapsed);
             EnableTimeOut(5000);
         }
 
         /// <summary>
-        /// This runs on a System.Timers thread, not the UI thread, and it refreshes the grid once
-        /// before stopping the timer.
+        /// This runs on the form's thread, through the timer's SynchronizingObject, and it
+        /// refreshes the grid once before stopping the timer.
         /// </summary>
         private void tmrTimeOutForRefresh_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {

@@ -158,23 +158,23 @@ namespace ProjGateway
 					}
 
 
-					// Open the project file given on the command line, if any.
-					if (clsGlobalVariables.strgCommandFile != "")
-					{
-						// The command-line file is only opened when the user config file exists,
-						// because this block sits inside that check.
-						if (clsGeneralFunction.OpenFile(clsGlobalVariables.strgCommandFile))
-						{
-							// The save button is enabled only when the file opened successfully.
-							this.tlbSavebtn.Enabled = true;
-							clsGeneralFunction.ShowProductWindow();
-						}// end of if
-						else
-						{
-							this.tlbSavebtn.Enabled = false;
-						}//end of else
-					}//end of if
 				}// end of if
+
+				// Open the project file given on the command line, if any. This does not depend
+				// on the user config file.
+				if (clsGlobalVariables.strgCommandFile != "")
+				{
+					if (clsGeneralFunction.OpenFile(clsGlobalVariables.strgCommandFile))
+					{
+						// The save button is enabled only when the file opened successfully.
+						this.tlbSavebtn.Enabled = true;
+						clsGeneralFunction.ShowProductWindow();
+					}// end of if
+					else
+					{
+						this.tlbSavebtn.Enabled = false;
+					}//end of else
+				}//end of if
 			}
 		}// end of void frmMain_Load(object sender, System.EventArgs e)
 
@@ -328,15 +328,18 @@ namespace ProjGateway
 						if (clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath != null)
 						{
 							// If the project folder has gone, a message is shown and the form
-							// still closes, with the flag left set.
+							// stays open, with the flag left set, so the work is not lost.
 							if (Directory.Exists(clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath) == false)
 							{
 								MessageBox.Show(ResrcF.GetString("Path does not Exist"), ResrcF.GetString("Lynx Gateway"));
+								e.Cancel = true;
 							}// end of if
 							else
 							{
 								clsGeneralFunction.mnuFileSaveClick();
-								clsGlobalVariables.blnSaveFlage = false;
+								// A save that fails or is declined leaves the flag set, and the
+								// form stays open.
+								e.Cancel = clsGlobalVariables.blnSaveFlage;
 							}// end of else
 						}// end of if
 						break;
@@ -532,16 +535,13 @@ namespace ProjGateway
 				if (File.Exists(dlgFileSave.FileName))
 				{
 					FileAttributes attr = File.GetAttributes( dlgFileSave.FileName );
-					// The read-only check only blocks the dialog when the chosen file is the
-					// current project file. Other read-only targets are accepted here.
+					// The read-only check blocks the dialog for any read-only target, the
+					// current project file or another one.
 					if((attr & FileAttributes.ReadOnly) > 0)
 					{
-						if (dlgFileSave.FileName == strFileName)
-						{
-							strFileName = Path.GetFileName(strFileName);
-							MessageBox.Show(strFileName + " " + Environment.NewLine + ResrcF.GetString("Read Only Attributes"), clsGlobalVariables.GATEWAY_SOFT_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-							e.Cancel = true;
-						}// end of if
+						strFileName = Path.GetFileName(dlgFileSave.FileName);
+						MessageBox.Show(strFileName + " " + Environment.NewLine + ResrcF.GetString("Read Only Attributes"), clsGlobalVariables.GATEWAY_SOFT_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						e.Cancel = true;
 					}// end of if
 				}// end of if
 			}// end of if
@@ -803,10 +803,10 @@ namespace ProjGateway
 				//This is to ensure that only one MDI child form exist all the time
 				if (Program.frmMain.MdiChildren.Length > 0)
 				{
-					for (UInt16 btmLoopCount = 0; btmLoopCount <= Program.frmMain.MdiChildren.Length - 1; btmLoopCount++)
+					for (int intmChildCount = Program.frmMain.MdiChildren.Length; intmChildCount > 0; intmChildCount--)
 					{
 						// Each Dispose removes the active child from MdiChildren, so the loop
-						// bound is read again on every pass.
+						// runs once per child counted at the start.
 						Program.frmMain.ActiveMdiChild.Dispose();
 					}// end of for
 				}// end of if

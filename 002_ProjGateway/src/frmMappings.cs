@@ -952,9 +952,9 @@ namespace ProjGateway
                 {
                     if (((TextBox)sender).Text != "")
                     {
-                        // The device ID must be at least MIN_MODBUS_IDS and below MAX_MODBUS_IDS.
+                        // The device ID must be at least MIN_MODBUS_IDS and at most MAX_MODBUS_IDS.
                         // Anything outside that range is replaced with MAX_MODBUS_IDS.
-                        if (Convert.ToInt32(((TextBox)sender).Text) < clsBlockProperties.MIN_MODBUS_IDS | Convert.ToInt32(((TextBox)sender).Text) >= clsBlockProperties.MAX_MODBUS_IDS)
+                        if (Convert.ToInt32(((TextBox)sender).Text) < clsBlockProperties.MIN_MODBUS_IDS | Convert.ToInt32(((TextBox)sender).Text) > clsBlockProperties.MAX_MODBUS_IDS)
                         {
                             clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpSlaveSourceID = Convert.ToByte(clsBlockProperties.MAX_MODBUS_IDS);
                             ((TextBox)sender).Text = clsBlockProperties.MAX_MODBUS_IDS.ToString();
@@ -970,7 +970,7 @@ namespace ProjGateway
                 {
                     if (((TextBox)sender).Text != "")
                     {
-                        if (Convert.ToInt32(((TextBox)sender).Text) < clsBlockProperties.MIN_MODBUS_IDS | Convert.ToInt32(((TextBox)sender).Text) >= clsBlockProperties.MAX_MODBUS_IDS)
+                        if (Convert.ToInt32(((TextBox)sender).Text) < clsBlockProperties.MIN_MODBUS_IDS | Convert.ToInt32(((TextBox)sender).Text) > clsBlockProperties.MAX_MODBUS_IDS)
                         {
                             clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpMasterDestiID = Convert.ToByte(clsBlockProperties.MAX_MODBUS_IDS);
                             ((TextBox)sender).Text = clsBlockProperties.MAX_MODBUS_IDS.ToString();
@@ -2166,15 +2166,15 @@ namespace ProjGateway
             }
             if (clsGlobalVariables.ogAppdata.omD1BPDBlockGroup.almBPDBlockCollection.Count > 0)
             {   //Sort according to slave 
-                // Rows are sorted by slave ID, then by the address string, then by data type, so
-                // that the merge pass sees candidates next to each other. The address is compared
-                // as text, so "100" sorts before "20".
-                var Sorted = clsGlobalVariables.ogAppdata.omD1BPDBlockGroup.almBPDBlockCollection.OrderBy(p => p.btmSlaveID).ThenBy(p => p.strpRegisterAddress).ThenBy(p => p.strpDataType);
+                // Rows are sorted by slave ID, then by the address, then by data type, so that the
+                // merge pass sees candidates next to each other. The address is compared as a
+                // number, as the merge pass reads it, so "20" sorts before "100".
+                var Sorted = clsGlobalVariables.ogAppdata.omD1BPDBlockGroup.almBPDBlockCollection.OrderBy(p => p.btmSlaveID).ThenBy(p => Convert.ToInt64(p.strpRegisterAddress)).ThenBy(p => p.strpDataType);
                 clsGlobalVariables.ogAppdata.omD1BPDBlockGroup.almBPDBlockCollection = new BindingList<clsBackgroundProcessDataBlock>(Sorted.ToList<clsBackgroundProcessDataBlock>());
             }
             if (clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.almBPDBlockCollection.Count > 0)
             {   //Sort according to slave 
-                var Sorted = clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.almBPDBlockCollection.OrderBy(p => p.btmSlaveID).ThenBy(p => p.strpRegisterAddress).ThenBy(p => p.strpDataType);
+                var Sorted = clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.almBPDBlockCollection.OrderBy(p => p.btmSlaveID).ThenBy(p => Convert.ToInt64(p.strpRegisterAddress)).ThenBy(p => p.strpDataType);
                 clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.almBPDBlockCollection = new BindingList<clsBackgroundProcessDataBlock>(Sorted.ToList<clsBackgroundProcessDataBlock>());
             }
         }
@@ -2256,15 +2256,15 @@ namespace ProjGateway
                                     else if (lNextRowLastAddress > lCurrentRowLastAddress)
                                     {//modify density by removing overlapping part
                                         // For a partial overlap, the current row grows by the next
-                                        // row's count minus the gap between its last address and
-                                        // the next start. For example, 100 with a count of 10 and
-                                        // 105 with a count of 10 give a gap of 4, so the current
-                                        // row grows by 6 to 16.
-                                        UInt16 lnOverlapDensityRemove = Convert.ToUInt16(Math.Abs(lCurrentRowLastAddress - lNextRowAddress));
+                                        // row's count minus the overlap, the addresses from the next
+                                        // start to the current last address. For example, 100 with a
+                                        // count of 10 and 105 with a count of 10 overlap by 5, so the
+                                        // current row grows by 5 to 15.
+                                        UInt16 lnOverlapDensityRemove = Convert.ToUInt16(Math.Abs(lCurrentRowLastAddress - lNextRowAddress) + 1);
 
-                                        // If growing would pass the cap, both rows are left as
-                                        // they are.
-                                        if ((ushCurrentRowDensity + lnOverlapDensityRemove) <= ushRegisterMax)
+                                        // If the merged row would pass the cap, both rows are left
+                                        // as they are.
+                                        if ((ushCurrentRowDensity + ushNextRowDensity - lnOverlapDensityRemove) <= ushRegisterMax)
                                         {
                                             UInt16 lnOverlapDensityAdd = Convert.ToUInt16(almBPDBlockCollection[byteIndex + 1].uimNoOfWdsBits - lnOverlapDensityRemove);
                                             almBPDBlockCollection[byteIndex].uimNoOfWdsBits = Convert.ToUInt16(almBPDBlockCollection[byteIndex].uimNoOfWdsBits + lnOverlapDensityAdd);

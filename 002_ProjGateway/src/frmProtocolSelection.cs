@@ -585,14 +585,15 @@ namespace ProjGateway
         //To Check Validation for driver are selected or not
         private bool IsDriverSelValid()
         {
-            // Rejects no selection and the root. A node with more than one child is also rejected.
-            if ((treDriver1Treeview.SelectedNode == null) || (treDriver1Treeview.SelectedNode.Parent == null) || (treDriver1Treeview.SelectedNode.Nodes.Count > 1))
+            // Rejects no selection and the root. A base node, one with any child, is also
+            // rejected, so only a driver leaf passes.
+            if ((treDriver1Treeview.SelectedNode == null) || (treDriver1Treeview.SelectedNode.Parent == null) || (treDriver1Treeview.SelectedNode.Nodes.Count > 0))
             {
                 MessageBox.Show(ResrcF.GetString("Please Select Driver1"));
                 return false;
             }
 
-            if ((treDriver2Treeview.SelectedNode == null) || (treDriver2Treeview.SelectedNode.Parent == null) || (treDriver2Treeview.SelectedNode.Nodes.Count > 1))
+            if ((treDriver2Treeview.SelectedNode == null) || (treDriver2Treeview.SelectedNode.Parent == null) || (treDriver2Treeview.SelectedNode.Nodes.Count > 0))
             {
                 MessageBox.Show(ResrcF.GetString("Please Select Driver2"));
                 return false;

@@ -4,8 +4,9 @@
 Behaves as one device on the network as the program's code expects: answers the locator
 request (clsLocator.cs), and on a magic packet carrying its MAC runs BOOTP and reads the image
 over TFTP (clsEflash.cs, clsBOOTPProtocol.cs). Each image received is kept in the folder given
-on the command line as NNN_<file name>. Every reply is computed from what was received and the
-settings; run it inside its network namespace (stubs/device/netns.sh), as root.
+on the command line as NNN_<file name>; an image that would end past the flash gets a TFTP error.
+Every reply is computed from what was received and the settings; run it inside its network
+namespace (stubs/device/netns.sh), as root.
 """
 import argparse
 import os
@@ -18,6 +19,9 @@ import time
 HW_BYTES = {'stellaris': b'\xff\xff', 'tiva': b'\x48\x1f'}
 LOCATOR_REQUEST = b'\xee\x04\x7b\x93'  # clsLocator.cs:165
 BOOTP_RESEND, RRQ_RESEND, IDLE_LIMIT = 1.0, 0.4, 70.0
+BOOTP_LIMIT = 5.0  # a BOOTP request with no reply is given up after this long
+# An image must end within the flash: load offset (BOOTP vend[0..3]) + size.
+FLASH_SIZE = {'stellaris': 0x40000, 'tiva': 0x80000}
 
 
 def udp(iPort):
@@ -95,7 +99,7 @@ def main():
                 # program's own type check on the BOOTP request (clsEflash.cs:359-389) decides.
                 xid, server = os.urandom(4), src[0]
                 state, pending, dest = 'bootp', bootp_request(xid, server, mac, hw), ('255.255.255.255', 67)
-                interval, next_send, deadline = BOOTP_RESEND, now, now + IDLE_LIMIT
+                interval, next_send, deadline = BOOTP_RESEND, now, now + BOOTP_LIMIT
                 log('magic packet (%d bytes, header %02X) from %s: BOOTP request xid %s'
                     % (len(data), data[0], server, xid.hex()))
             elif sock is sk_bootp and state == 'bootp' and len(data) >= 244 and data[0] == 2 \
@@ -111,6 +115,12 @@ def main():
                 interval, next_send, deadline = RRQ_RESEND, now, now + IDLE_LIMIT
             elif sock is sk_tftp and len(data) >= 4 and data[:2] == b'\x00\x03':
                 iBlock = int.from_bytes(data[2:4], 'big')
+                if state == 'tftp' and iBlock == block and \
+                        int(reply['offset'].replace(':', ''), 16) + len(image) + len(data) - 4 > FLASH_SIZE[args.type]:
+                    sk_tftp.sendto(b'\x00\x05\x00\x03Image exceeds the flash\x00', src)
+                    log('block %d of %s ends past the flash: TFTP error 3' % (iBlock, reply['file']))
+                    state, pending = 'idle', None
+                    continue
                 if state == 'tftp' and iBlock == block:
                     image += data[4:]
                     pending, block, deadline = None, block + 1, now + IDLE_LIMIT

@@ -166,12 +166,15 @@ namespace ProjGateway.Tests
                 Find<TextBox>(frmDwn, strmBoxes[i / 4] + (i % 4 + 1)).Text = strmValues[i];
             }
             Find<TextBox>(frmDwn, "txtModuleName").Text = "Line 7";
+            Find<TextBox>(frmDwn, "txtNewPassword").Text = " pass1 ";
+            Find<TextBox>(frmDwn, "txtConfirmNewPassword").Text = " pass1 ";
             Find<Button>(frmDwn, "btnOK").PerformClick();
             clsAllConfigParameters omConfig = clsGlobalVariables.ogAppdata.omAllConfigParameters;
             Assert.Equal(0x0A4D0009u, omConfig.uimIpAddress);
             Assert.Equal(0xFFFFFF00u, omConfig.uimSubnetMask);
             Assert.Equal(0x0A4D0014u, omConfig.omConfigParameters.omDrv2PortSettings.uimDrv2ServerRemoteIp);
             Assert.Equal("Line 7", System.Text.Encoding.ASCII.GetString(omConfig.btpModName).TrimEnd('\0'));
+            Assert.Equal("pass1", System.Text.Encoding.ASCII.GetString(omConfig.omConfigParameters.omFWGenSettings.btmWebPassword).TrimEnd('\0'));
 
             Find<Button>(frmDwn, "btnUpadate").PerformClick();
             Find<TextBox>(frmDwn, "txtIPAdd2").Text = "";
@@ -198,6 +201,136 @@ namespace ProjGateway.Tests
             }
             Assert.Equal(new[] { ResrcF.GetString("Please Ckeck Address"), ResrcF.GetString("Communication Error") }, lmMessages);
             Assert.True(frmDwn.btnConfigure.Enabled);
+        }
+
+        [Fact]
+        public void DownloadThatTheDeviceRefusesLeavesNoTimeoutRunning()
+        {
+            frmDownload frmDwn = NewProjectDownloadWindow("Stellaris");
+            new clsDownloadOpration(frmDwn);
+            FieldInfo fimTimeOut = typeof(clsEflash).GetField("tmrTimeOut", BindingFlags.NonPublic | BindingFlags.Instance);
+            string strmImage = Path.Combine(Path.GetTempPath(), "Small.bin");
+            File.WriteAllBytes(strmImage, new byte[256]);
+
+            // Loaded at 256 KiB, the image would end past the device's flash: the device answers
+            // its first block with TFTP error 3 and a text.
+            clsEflash omEflash = new clsEflash(frmDwn);
+            omEflash.CreateMagicPacket("02.77.00.00.00.01", true);
+            lmMessages.Clear();
+            Assert.Equal(3, omEflash.BOOTPUpdate("02.77.00.00.00.01", "10.77.0.2", strmImage, "00:04:00:00", "00", "00:00", true));
+            Assert.Equal(new[] { "Image exceeds the flash" }, lmMessages);
+            Assert.False(((System.Timers.Timer)fimTimeOut.GetValue(omEflash)).Enabled);
+
+            // The Tiva device asks for the image of a Stellaris project: 11.
+            omEflash = new clsEflash(frmDwn);
+            omEflash.CreateMagicPacket("02.77.00.00.00.02", true);
+            Assert.Equal(11, omEflash.BOOTPUpdate("02.77.00.00.00.02", "10.77.0.3", strmImage, "00:03:E4:00", "00", "00:00", true));
+            Assert.False(((System.Timers.Timer)fimTimeOut.GetValue(omEflash)).Enabled);
+            // The device gives its unanswered request up after 5 s; until then it would reach the
+            // next download.
+            System.Threading.Thread.Sleep(5500);
+        }
+
+        [Fact]
+        public void ConfigQueryReadsTheWholeReplyAndGivesUpOnASilentDevice()
+        {
+            // Data length 3: the status byte 01 and the data 0A 0B, then the checksum and the end.
+            byte[] btmReply = new byte[clsEthernetCommunication.DEVICE_CONFIG_INFO_RESP_LEN];
+            new byte[] { 0x12, 0x12, 0x02, 0x01, 0x25, 0x12, 0x15, 0x01, 0x01, 0x00, 0x03, 0x01, 0x0A, 0x0B, 0xEA, 0x24 }.CopyTo(btmReply, 0);
+            System.Net.Sockets.TcpListener omListener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, clsEthernetCommunication.ETH_PORT);
+            omListener.Start();
+            System.Threading.Tasks.Task tskDevice = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (System.Net.Sockets.TcpClient omClient = omListener.AcceptTcpClient())
+                {
+                    System.Net.Sockets.NetworkStream omStream = omClient.GetStream();
+                    omStream.Read(new byte[4], 0, 4);
+                    omStream.Write(new byte[] { 1, 2, 3, 4 }, 0, 4);
+                    omStream.Read(new byte[clsEthernetCommunication.DEVICE_CONFIG_INFO_QUERY_LEN], 0, clsEthernetCommunication.DEVICE_CONFIG_INFO_QUERY_LEN);
+                    // The reply comes in two segments, split before the data.
+                    omStream.Write(btmReply, 0, 12);
+                    System.Threading.Thread.Sleep(200);
+                    omStream.Write(btmReply, 12, btmReply.Length - 12);
+                    omStream.Read(new byte[1], 0, 1);
+                }
+                // The second device takes the connection and answers nothing for 3 s.
+                using (System.Net.Sockets.TcpClient omClient = omListener.AcceptTcpClient())
+                {
+                    System.Threading.Thread.Sleep(3000);
+                }
+            });
+
+            clsEthernetCommunication omEthernet = new clsEthernetCommunication();
+            Assert.Equal(new byte[] { 0x0A, 0x0B }, omEthernet.EthReadDeviceConfigQry("127.0.0.1"));
+            lmMessages.Clear();
+            System.Diagnostics.Stopwatch swmWait = System.Diagnostics.Stopwatch.StartNew();
+            Assert.Null(omEthernet.EthReadDeviceConfigQry("127.0.0.1"));
+            Assert.True(swmWait.ElapsedMilliseconds < 2000, swmWait.ElapsedMilliseconds + " ms");
+            Assert.Equal(new[] { ResrcF.GetString("msgDeviceCommunication") }, lmMessages);
+            tskDevice.Wait();
+            omListener.Stop();
+        }
+
+        [Fact]
+        public void LocatorSearchesAgainAfterAFailedSearch()
+        {
+            clsLocator omLocator = new clsLocator();
+            // The locator port is held by another socket: this search fails.
+            using (System.Net.Sockets.UdpClient omHolder = new System.Net.Sockets.UdpClient(0x17))
+            {
+                omLocator.Locator();
+            }
+            omLocator.Locator();
+            Assert.Equal(2, omLocator.blPropertiesCollection.Count);
+
+            // A short datagram on the locator port during the UdpClient search.
+            bool blnmSending = true;
+            System.Threading.Thread thrmSender = new System.Threading.Thread(() =>
+            {
+                using (System.Net.Sockets.UdpClient omSender = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 0)))
+                {
+                    while (blnmSending)
+                    {
+                        omSender.Send(new byte[10], 10, new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 0x17));
+                        System.Threading.Thread.Sleep(20);
+                    }
+                }
+            });
+            thrmSender.Start();
+            omLocator.Locator_Using_UDP();
+            blnmSending = false;
+            thrmSender.Join();
+            omLocator.blPropertiesCollection.Clear();
+            omLocator.Locator();
+            Assert.Equal(2, omLocator.blPropertiesCollection.Count);
+        }
+
+        [Fact]
+        public void MergeRefusesAMarkerAtTheEndOfAnImageAndReleasesTheImageFile()
+        {
+            NewProjectDownloadWindow("Stellaris");
+            string strmFolder = Path.Combine(Path.GetTempPath(), "Merge" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strmFolder);
+            string strmFirmware = clsGlobalVariables.ogAppdata.omProductInfo.FirmwareFilePath;
+            string strmDriver1 = clsGlobalVariables.ogAppdata.omProtocolInfo.Driver1FilePath;
+            // Images of the shipped names whose only marker starts 4 bytes before their end.
+            string strmBadFirmware = Path.Combine(strmFolder, Path.GetFileName(strmFirmware));
+            string strmBadDriver1 = Path.Combine(strmFolder, Path.GetFileName(strmDriver1));
+            File.WriteAllBytes(strmBadFirmware, new byte[1020].Concat(clsFileOperation.FirmwareValidationByte.Take(4)).ToArray());
+            File.WriteAllBytes(strmBadDriver1, new byte[1020].Concat(clsFileOperation.Driver1ValidationByte.Take(4)).ToArray());
+            lmMessages.Clear();
+            Assert.False(clsFileOperation.MergeDriverFiles(strmBadFirmware, strmDriver1, ""));
+            Assert.False(clsFileOperation.MergeDriverFiles(strmFirmware, strmBadDriver1, ""));
+            Assert.Equal(2, lmMessages.Count(m => m == ResrcF.GetString("msgFirmFileInvalid")));
+
+            // A firmware that runs into driver 1's address is refused, and the image file is
+            // released: the next merge writes it.
+            string strmLongFirmware = Path.Combine(strmFolder, Path.GetFileName(strmFirmware));
+            File.WriteAllBytes(strmLongFirmware, File.ReadAllBytes(strmFirmware).Concat(new byte[0x20000]).ToArray());
+            Assert.False(clsFileOperation.MergeDriverFiles(strmLongFirmware, strmDriver1, ""));
+            Assert.Equal(ResrcF.GetString("msgFileExceed"), lmMessages.Last());
+            Assert.True(clsFileOperation.MergeDriverFiles(strmFirmware, strmDriver1, ""));
+            Assert.Equal(234495, new FileInfo(clsGlobalVariables.strgFirmwareFile).Length);
         }
 
         [Fact]
@@ -231,8 +364,12 @@ namespace ProjGateway.Tests
             byte[] btRequest = new byte[300];
             new byte[] { 1, 1, 6, 0, 0xDE, 0xAD, 0xBE, 0xEF }.CopyTo(btRequest, 0);
             new byte[] { 2, 0x77, 0, 0, 0, 1 }.CopyTo(btRequest, 28);
+            // The request names a file of its own, longer than the one the reply gives.
+            System.Text.Encoding.ASCII.GetBytes("/boot/gateway/requested.bin").CopyTo(btRequest, 108);
             clsBOOTPProtocol omBootp = new clsBOOTPProtocol();
             omBootp.SetDataOfBootpProtocol(btRequest);
+            omBootp.SetDataOfBootpProtocol(btRequest);
+            Assert.Equal("/boot/gateway/requested.bin", omBootp.StrFirmwareFileName);
             omBootp.StrFirmwareFileName = "/tmp/Firmware.bin";
             clsEflash omEflash = new clsEflash(null);
             byte[] btReply = omBootp.GetDataOfBootpProtocol(omEflash.ConvertStringToByteArray("10.77.0.2"), omEflash.ConvertStringToByteArray("10.77.0.1"), omEflash.ConvertStringToByteArrayOfResetKey("00:02:40:00"), 1);
@@ -243,6 +380,11 @@ namespace ProjGateway.Tests
             Assert.Equal("/tmp/Firmware.bin", System.Text.Encoding.ASCII.GetString(btReply, 108, 128).TrimEnd('\0'));
             Assert.Equal(new byte[] { 0, 2, 0x40, 0, 0x22, 0x22, 0x22, 1 }, btReply.Skip(236).Take(8));
             Assert.Equal("02.77.00.00.00.01", omEflash.ConvertToString(omBootp.BtArrHardwareAddress, 6));
+
+            // A path longer than the 128-byte field is cut to the field.
+            omBootp.StrFirmwareFileName = "/" + new string('d', 149);
+            btReply = omBootp.GetDataOfBootpProtocol(omEflash.ConvertStringToByteArray("10.77.0.2"), omEflash.ConvertStringToByteArray("10.77.0.1"), omEflash.ConvertStringToByteArrayOfResetKey("00:02:40:00"), 1);
+            Assert.Equal(omBootp.StrFirmwareFileName.Substring(0, 128), System.Text.Encoding.ASCII.GetString(btReply, 108, 128));
         }
 
         [Fact]
@@ -267,6 +409,8 @@ namespace ProjGateway.Tests
             TextBox txtIPAdd1 = Find<TextBox>(frmDwn, "txtIPAdd1");
             txtIPAdd1.Text = "224";
             Assert.Equal("223", txtIPAdd1.Text);
+            txtIPAdd1.Text = "209";
+            Assert.Equal("209", txtIPAdd1.Text);
             txtIPAdd1.Text = "127";
             Assert.Equal("1", txtIPAdd1.Text);
             Assert.Equal(new[] { ResrcF.GetString("msgIpAdd"), "Please select IP address other than loop back address" }, lmMessages);

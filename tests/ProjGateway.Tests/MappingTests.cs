@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -148,6 +149,16 @@ namespace ProjGateway.Tests
             Assert.Equal(2, Program.frmMain.frmBackGroundBlock.dgBPDData.RowCount);
             clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.almBPDBlockCollection[1].strpSkipOnBlockFail = "Yes";
 
+            // A fail value typed in the second grid's row 2, a row that master 1 does not have.
+            DataGridView dgmBackground = Program.frmMain.frmBackGroundBlock.dgBPDData;
+            dgmBackground.CurrentCell = dgmBackground.Rows[1].Cells[frmBackgroundBlock.FAIL_VALUE_INDEX];
+            dgmBackground.BeginEdit(false);
+            dgmBackground.EditingControl.Text = "500";
+            Program.frmMain.frmBackGroundBlock.ValidateChildren();
+            Assert.Equal("500", dgmBackground.EditingControl.Text);
+            dgmBackground.EndEdit();
+            Assert.Equal(500, clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.almBPDBlockCollection[1].uspFailValue);
+
             Assert.True(clsProjFileHandaling.WriteProjectFile());
             Assert.True(clsProjFileHandaling.ReadProjectFile(Path.Combine(strmFolder, "Mapping.gwy")));
             clsAppdata omRead = clsGlobalVariables.ogAppdata;
@@ -159,6 +170,31 @@ namespace ProjGateway.Tests
             Assert.Equal(2, omRead.omD2BPDBlockGroup.almBPDBlockCollection.Count);
             Assert.Equal("Yes", omRead.omD2BPDBlockGroup.almBPDBlockCollection[1].strpSkipOnBlockFail);
             Assert.Equal(2, omRead.omD2BPDBlockGroup.almBPDBlockCollection[1].btpSlaveID);
+        }
+
+        [Fact]
+        public void PartlyOverlappingSourcesMergeIntoTheirUnionWithinTheCap()
+        {
+            // Slave 1: 400002..400011 and 400007..400016. Slave 2: 400002..400116 and
+            // 400112..400211, whose union of 210 words is past the cap of 120.
+            string[] strmSources = { "400002", "400007", "400002", "400112" };
+            int[] intmCounts = { 10, 10, 115, 100 };
+            for (int i = 0; i < 4; i++)
+            {
+                if (i > 0)
+                {
+                    Field<Button>(frmmMappings, "btnAddNew").PerformClick();
+                }
+                AddRow(i, intmCounts[i]);
+                EditCell(i, frmmMappings.btmSlvSrcIDIndex, (i / 2 + 1).ToString());
+                EditCell(i, frmmMappings.btmMstDstIDIndex, (i + 1).ToString());
+                clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[i].strpSlaveSourceAddress = strmSources[i];
+            }
+            Field<Button>(frmmMappings, "btnNext").PerformClick();
+            Application.DoEvents();
+
+            Assert.Equal(new[] { "1 400002 15", "2 400002 115", "2 400112 100" },
+                clsGlobalVariables.ogAppdata.omD1BPDBlockGroup.almBPDBlockCollection.Select(b => b.btpSlaveID + " " + b.strpRegisterAddress + " " + b.uipNoOfWdsBits));
         }
 
         [Fact]

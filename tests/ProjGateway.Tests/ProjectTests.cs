@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -165,13 +167,89 @@ namespace ProjGateway.Tests
 		{
 			File.Delete(clsGlobalVariables.strgSettingsFile);
 			clsGlobalVariables.ogAppdata.omAllConfigParameters.usmLocationURLPort = 1;
+			// A project's module name longer than the default one.
+			clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName = System.Text.Encoding.ASCII.GetBytes("Line 7 of the packing hall, north side 2");
 			Program.frmMain.mnuSetting.DropDownItems["mnuRestoreDefaultSett"].PerformClick();
 
 			Assert.Equal(6432, clsGlobalVariables.ogAppdata.omAllConfigParameters.usmLocationURLPort);
+			string strmDefaultName = Program.frmMain.ResrcF.GetString("ModuleNamemiscellaneous");
+			Assert.Equal(System.Text.Encoding.ASCII.GetBytes(strmDefaultName).Concat(new byte[40 - strmDefaultName.Length]), clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName);
 			byte[] btmFile = File.ReadAllBytes(clsGlobalVariables.strgSettingsFile);
 			byte[] btmData = clsGlobalVariables.ogAppdata.omAllConfigParameters.GetBinaryData().ToArray();
 			Assert.Equal(256, btmFile.Length);
 			Assert.Equal(btmData, new ArraySegment<byte>(btmFile, 0, btmData.Length));
+		}
+
+		[Fact]
+		public void ClosingAProjectWhoseSaveFailsKeepsItOpen()
+		{
+			NewProject("Kept", 0);
+			// The project folder is gone, so the save that Yes asks for cannot be written.
+			Program.frmMain.OgFileReaderWriter.Close();
+			Program.frmMain.OgFileReaderWriter = null;
+			Directory.Delete(strmFolder, true);
+			clsGlobalVariables.blnSaveFlage = true;
+
+			Assert.False(clsGeneralFunction.mnuFileCloseClick());
+			Assert.Equal("Kept", clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName);
+			Assert.True(clsGlobalVariables.blnSaveFlage);
+
+			// The main window's close asks the same, and stays open.
+			Program.frmMain.Close();
+			Assert.False(Program.frmMain.IsDisposed);
+			Assert.Equal("Kept", clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName);
+		}
+
+		[Fact]
+		public void ProtocolNextTakesOnlyADriverLeaf()
+		{
+			NewProject("Protocol", 0);
+			Program.frmMain.frmProductSelection.btnNext.PerformClick();
+			frmProtocolSelection frmmProtocol = Program.frmMain.frmProtocolSelection;
+			TreeView treDriver1 = (TreeView)frmmProtocol.Controls.Find("treDriver1Treeview", true)[0];
+			// The base node "Serial Protocol" holds the one driver of the shipped data.
+			treDriver1.SelectedNode = treDriver1.Nodes[0].Nodes[0];
+			intmBoxes = 0;
+			((Button)frmmProtocol.Controls.Find("btnNext", true)[0]).PerformClick();
+
+			Assert.Equal(1, intmBoxes);
+			Assert.Same(frmmProtocol, Program.frmMain.ActiveMdiChild);
+			Assert.Null(Program.frmMain.frmMappings);
+		}
+
+		[Fact]
+		public void DriverTagsOfTenCharactersGiveNoCodes()
+		{
+			clsProtocolInformation omProtocol = new clsProtocolInformation();
+			omProtocol.Driver1Tag = "D1-01-00-1";
+			omProtocol.Driver2Tag = "D2-01-00-3";
+			Assert.Equal(new[] { "", "", "", "", "" }, new[] { omProtocol.Driver1Tag, omProtocol.Driver1ProtocolMode, omProtocol.Driver2Tag, omProtocol.Driver2ProtocolCode, omProtocol.Driver2ProtocolMode });
+			omProtocol.Driver2Tag = "D2-01-00-03";
+			Assert.Equal("03", omProtocol.Driver2ProtocolMode);
+		}
+
+		[Fact]
+		public void ConvertReadsBackLongStringsAndArraysAsWritten()
+		{
+			string strmText = new string('c', 252);
+			List<byte> lmData = clsConvert.DataToListBytes(strmText);
+			lmData.Add(0x5A);
+			string strmRead = null;
+			clsConvert.ListBytesToData(ref lmData, ref strmRead);
+			Assert.Equal(strmText, strmRead);
+			Assert.Equal(new byte[] { 0x5A }, lmData);
+
+			byte[] btmBytes = new byte[300];
+			ushort[] usmWords = new ushort[300];
+			uint[] uimLongs = new uint[300];
+			lmData = Enumerable.Range(0, 300 + 600 + 1200).Select(i => (byte)i).ToList();
+			clsConvert.ListBytesToData(ref lmData, ref btmBytes);
+			clsConvert.ListBytesToData(ref lmData, ref usmWords);
+			clsConvert.ListBytesToData(ref lmData, ref uimLongs);
+			Assert.Empty(lmData);
+			Assert.Equal((byte)43, btmBytes[299]);
+			Assert.Equal(0x8382, usmWords[299]);
+			Assert.Equal(0x33323130u, uimLongs[299]);
 		}
 
 		/// <summary>
