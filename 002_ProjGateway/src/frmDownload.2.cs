@@ -143,18 +143,12 @@ namespace ProjGateway
         void btnOK_Click(object sender, EventArgs e)
         {
             ushort wIndex;
-            // Only the visible driver tab is validated. Data on the other tab is taken without a
-            // check.
-            if (tabMain.SelectedIndex == 0)
-            {
-                if (!ValidateData1())
-                    return;
-            }
-            else if (tabMain.SelectedIndex == 1)
-            {
-                if (!ValidateData2())
-                    return;
-            }
+            // Both driver tabs are validated, whichever is shown, since the data of both is read
+            // and stored below.
+            if (!ValidateData1())
+                return;
+            if (!ValidateData2())
+                return;
             /// To get driver1 data
             Driver1GetData();
             /// To get driver2 data

@@ -178,6 +178,12 @@ namespace ProjGateway.Tests
 
             Find<Button>(frmDwn, "btnUpadate").PerformClick();
             Find<TextBox>(frmDwn, "txtIPAdd2").Text = "";
+            // The user goes to the driver 1 tab: the first try is refused with the edit-mode
+            // message, which under Mono leaves the buttons enabled, so the second goes through.
+            // OK pressed there still checks the driver 2 data.
+            frmDwn.tabMain.SelectedIndex = 0;
+            frmDwn.tabMain.SelectedIndex = 0;
+            Assert.Equal(0, frmDwn.tabMain.SelectedIndex);
             lmMessages.Clear();
             Find<Button>(frmDwn, "btnOK").PerformClick();
             Assert.Equal(new[] { ResrcF.GetString("MsgPlsEnterIpAddress") }, lmMessages);
