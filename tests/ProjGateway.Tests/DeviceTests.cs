@@ -331,9 +331,8 @@ namespace ProjGateway.Tests
 
             // A firmware that runs into driver 1's address is refused, and the image file is
             // released: the next merge writes it.
-            string strmLongFirmware = Path.Combine(strmFolder, Path.GetFileName(strmFirmware));
-            File.WriteAllBytes(strmLongFirmware, File.ReadAllBytes(strmFirmware).Concat(new byte[0x20000]).ToArray());
-            Assert.False(clsFileOperation.MergeDriverFiles(strmLongFirmware, strmDriver1, ""));
+            File.WriteAllBytes(strmBadFirmware, File.ReadAllBytes(strmFirmware).Concat(new byte[0x20000]).ToArray());
+            Assert.False(clsFileOperation.MergeDriverFiles(strmBadFirmware, strmDriver1, ""));
             Assert.Equal(ResrcF.GetString("msgFileExceed"), lmMessages.Last());
             Assert.True(clsFileOperation.MergeDriverFiles(strmFirmware, strmDriver1, ""));
             Assert.Equal(234495, new FileInfo(clsGlobalVariables.strgFirmwareFile).Length);
