@@ -20,12 +20,11 @@ namespace ToAddInAuthorizedApps
                 // backslash.
                 executableLocation = executableLocation.Substring(0, executableLocation.LastIndexOf("\\"));
                 string theTitle = "Lynx Gateway";
-                string theTitle3 = "Lyx_Locator";
-                string theTitle4 = "Lynx_eflash";
+                string theLocatorTitle = "Lyx_Locator";
+                string theEflashTitle = "Lynx_eflash";
                 string thePath = executableLocation+"\\ProjGateway.exe";
-                string thePath3 = executableLocation + "\\Lynx_Locator.exe";
-                string thePath4 = executableLocation + "\\Lynx_eflash.exe";
-                Type objFwPolicy2Type = Type.GetTypeFromProgID("HNetCfg.FwMgr");
+                string theLocatorPath = executableLocation + "\\Lynx_Locator.exe";
+                string theEflashPath = executableLocation + "\\Lynx_eflash.exe";
                 NetFwTypeLib.INetFwMgr manager = WinFirewallManager();
                 blnFirewallenabled = manager.LocalPolicy.CurrentProfile.FirewallEnabled;
                 NetFwTypeLib.NET_FW_SCOPE_ theScope = NetFwTypeLib.NET_FW_SCOPE_.NET_FW_SCOPE_ALL;
@@ -33,8 +32,8 @@ namespace ToAddInAuthorizedApps
                 // Each program is added independently; one missing or rejected program does not
                 // stop the others, and the return values are ignored.
                 AuthorizeProgram(theTitle, thePath, theScope, theIpVersion);
-                AuthorizeProgram(theTitle3, thePath3, theScope, theIpVersion);
-                AuthorizeProgram(theTitle4, thePath4, theScope, theIpVersion);
+                AuthorizeProgram(theLocatorTitle, theLocatorPath, theScope, theIpVersion);
+                AuthorizeProgram(theEflashTitle, theEflashPath, theScope, theIpVersion);
            }
             catch (Exception ex)
             {
