@@ -285,16 +285,16 @@ namespace ProjGateway
 
                             u16NoofBytes += btRBlock[2];
 
-                            string strvPrjComment = "";
+                            string strvProjectData = "";
 
                             for (UInt16 i = 3; i <= (u16NoofBytes - 1); i++)
                             {
                                 // Each byte becomes one char, so only single-byte text round-trips
                                 // unchanged.
-                                strvPrjComment += Convert.ToChar(br.ReadByte());
+                                strvProjectData += Convert.ToChar(br.ReadByte());
                             }
 
-                            UpdPrjInfo(btRBlock[1], strvPrjComment);
+                            UpdPrjInfo(btRBlock[1], strvProjectData);
 
                             break;
 
@@ -471,56 +471,56 @@ namespace ProjGateway
         #endregion
         #region Project file update functions
         //updating Project data
-        private static void UpdPrjInfo(byte btmPropInfoNum, string strvPrjComment)
+        private static void UpdPrjInfo(byte btmPropInfoNum, string strvProjectData)
         {
 
             switch (btmPropInfoNum)
             {
                 case 0:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName = strvProjectData;
                     break;
 
                 case 1:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.ProjectDescription = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.ProjectDescription = strvProjectData;
                     break;
 
                 case 2:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath = strvProjectData;
                     break;
 
                 case 3:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.Company = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.Company = strvProjectData;
                     break;
 
                 case 4:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.DesignedBy = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.DesignedBy = strvProjectData;
                     break;
 
                 case 5:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.Customer = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.Customer = strvProjectData;
                     break;
 
                 case 6:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.Version = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.Version = strvProjectData;
                     break;
 
                 case 7:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.ProjectDate = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.ProjectDate = strvProjectData;
                     break;
 
                 case 9:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.AprovedBy = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.AprovedBy = strvProjectData;
                     break;
 
                 case 10:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.DocumentNumber = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.DocumentNumber = strvProjectData;
                     break;
 
                 case 11:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.CurrentVersion = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.CurrentVersion = strvProjectData;
                     break;
                 case 12:
-                    clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType = strvPrjComment;
+                    clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType = strvProjectData;
                     break;
             }
         }
