@@ -306,9 +306,9 @@ namespace ProjGateway
 					// Loop in to store Opened File Paths in User Config file.
 					for (UInt16 btmLoop = 0; btmLoop <= this.MdiChildren.Length - 1; btmLoop++)
 					{
-						String lsTemp = null;
-						lsTemp = UpdateLanguage.INIRead(clsGlobalVariables.strgUserConfigFile, "RECENT FILES", "File" + btmLoop, "");
-						UpdateLanguage.INIWrite(clsGlobalVariables.strgUserConfigFile, "OPENED FILES", "File" + btmLoop, lsTemp);
+						String strRecentFile = null;
+						strRecentFile = UpdateLanguage.INIRead(clsGlobalVariables.strgUserConfigFile, "RECENT FILES", "File" + btmLoop, "");
+						UpdateLanguage.INIWrite(clsGlobalVariables.strgUserConfigFile, "OPENED FILES", "File" + btmLoop, strRecentFile);
 					}// end of for
 				}// end of if
 			}// end of try
@@ -450,12 +450,12 @@ namespace ProjGateway
 		{
 			try
 			{
-				String strTemp = null;
+				String strFilePath = null;
 				// The item text still carries the "&N " prefix added when the menu was built, so
 				// it has to be stripped before it is used as a path.
-				strTemp = ((System.Windows.Forms.ToolStripMenuItem)sender).Text;
-				strTemp = strTemp.Remove(0, 3);
-				if(clsGeneralFunction.OpenFile(strTemp))
+				strFilePath = ((System.Windows.Forms.ToolStripMenuItem)sender).Text;
+				strFilePath = strFilePath.Remove(0, 3);
+				if(clsGeneralFunction.OpenFile(strFilePath))
 				{
 					this.tlbSavebtn.Enabled = true;
 					clsGeneralFunction.ShowProductWindow();
@@ -564,10 +564,10 @@ namespace ProjGateway
 		/// </summary>
 		public void UpdateRecentFileMenu()
 		{
-			String strTemp = null;
+			String strProjectName = null;
 			String resultDir = null;
 			String resultfile = null;
-			strTemp = clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName;
+			strProjectName = clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName;
 			resultDir = clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath;
 			// remove extra characters at the end of path.
 			if (resultDir.Substring(resultDir.Length - 1, 1) == @"\")
@@ -577,7 +577,7 @@ namespace ProjGateway
 				// extension.
 				resultDir = resultDir.Substring(0, resultDir.Length - 1);
 			}// end of if
-			resultfile = resultDir + @"\" + strTemp + clsGlobalVariables.PROJ_FILE_EXTENSION;
+			resultfile = resultDir + @"\" + strProjectName + clsGlobalVariables.PROJ_FILE_EXTENSION;
 			// Clear all Item based on Sub Menu type.
 
 
@@ -741,9 +741,9 @@ namespace ProjGateway
 							// The config file is looked up in a folder named after the device
 							// display string, relative to the startup folder (see
 							// CloseChildWindowAndShowProductWindow).
-							String strTemp1 = ResrcF.GetString("StellarisHWDisplayName") + "\\Config.ini";
+							String strConfigPath = ResrcF.GetString("StellarisHWDisplayName") + "\\Config.ini";
 							clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType = ResrcF.GetString("StellarisHWDisplayName");
-							CloseChildWindowAndShowProductWindow(strTemp1);
+							CloseChildWindowAndShowProductWindow(strConfigPath);
 						}
 					}
 				}//end of if
@@ -775,11 +775,11 @@ namespace ProjGateway
 						{
 							this.mnuLynxPlus.Checked = true;
 							this.mnuLynx.Checked = false;
-							String strTemp1 = ResrcF.GetString("TivaHWDisplayName") + "\\Config.ini";
+							String strConfigPath = ResrcF.GetString("TivaHWDisplayName") + "\\Config.ini";
 							// DeviceType is set before the windows are rebuilt so that the product
 							// window and the save that follows see the new type.
 							clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType = ResrcF.GetString("TivaHWDisplayName");
-							CloseChildWindowAndShowProductWindow(strTemp1);
+							CloseChildWindowAndShowProductWindow(strConfigPath);
 						}
 					}
 				}//end of if
