@@ -222,7 +222,7 @@ namespace ProjGateway
 			clsGlobalVariables.ogAppdata.omAllConfigParameters.DefaultSettings();
 			// After the in-memory settings are reset, the defaults are written straight to the
 			// settings file, so the restore takes effect on disk at once.
-			clsFileOperation.MakeBinaryFile(clsGlobalVariables.ogAppdata.omAllConfigParameters.GetBinaryData(), clsGlobalVariables.strgSettingsFile, 256u);
+			clsFileOperation.MakeBinaryFile(clsGlobalVariables.ogAppdata.omAllConfigParameters.GetBinaryData(), clsGlobalVariables.strgSettingsFile, clsGlobalVariables.SETTING_FILE_SIZE);
 			
 		}// end of void mnuRestoreDefaultSett_Click(object sender, System.EventArgs e)
 		
