@@ -110,8 +110,7 @@ namespace ProjGateway
 				
 				// The UI culture is fixed before the strings are loaded, so the resource lookups
 				// below use en-US.
-				String sCulture = "en-US";
-					System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(sCulture);
+					System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 
 				////Loading Message In Resource File
 				UpdateLanguage.LoadResStrings(this);
