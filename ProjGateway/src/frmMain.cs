@@ -709,7 +709,7 @@ namespace ProjGateway
 				}// end of else
 			}// end of try
 			catch (Exception expErr) { }
-		}// end of void EnableProgressStatus(Byte ucEnableStatus)
+		}// end of void EnableProgressStatus(Byte btmEnableStatus)
 
 		/// <summary>
 		/// This is used to select Lynx device type
