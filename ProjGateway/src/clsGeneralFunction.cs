@@ -759,7 +759,7 @@ namespace ProjGateway
             string strvDriver1Version = "";
             for (byte btmIndex = 0; btmIndex <= 2; btmIndex++)
             {
-                strvDriver1Version += Convert.ToChar(lmConfigData[DRIVER1_VERSION + btmIndex]).ToString().ToString();
+                strvDriver1Version += Convert.ToChar(lmConfigData[DRIVER1_VERSION + btmIndex]).ToString();
             }
             if (strvDriver1Version != clsGlobalVariables.ogAppdata.omProtocolInfo.Driver1Version)
             {
@@ -784,7 +784,7 @@ namespace ProjGateway
             string strvDriver2Varsion = "";
             for (byte btmIndex = 0; btmIndex <= 2; btmIndex++)
             {
-                strvDriver2Varsion += Convert.ToChar(lmConfigData[DRIVER2_VER_VERSION + btmIndex]).ToString().ToString();
+                strvDriver2Varsion += Convert.ToChar(lmConfigData[DRIVER2_VER_VERSION + btmIndex]).ToString();
             }
             if (strvDriver2Varsion != clsGlobalVariables.ogAppdata.omProtocolInfo.Driver2Version)
             {
@@ -796,7 +796,7 @@ namespace ProjGateway
             // earlier field has matched.
             for (byte btmIndex = 0; btmIndex <= 9; btmIndex++) //Read Password
             {
-                clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword[btmIndex] = Convert.ToByte(Convert.ToChar(lmConfigData[(ushort)(PASSWORD + btmIndex)]));
+                clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword[btmIndex] = lmConfigData[(ushort)(PASSWORD + btmIndex)];
             }
             return true;
         }
@@ -899,7 +899,7 @@ namespace ProjGateway
                 {
                     // The whole string is refused if any character is not a decimal digit. An
                     // empty string is returned as it is.
-                    if (Convert.ToChar(strmTempdata[intmIndex]) > '9' || Convert.ToChar(strmTempdata[intmIndex]) < '0')
+                    if (strmTempdata[intmIndex] > '9' || strmTempdata[intmIndex] < '0')
                     {
                         return "";
                     }
