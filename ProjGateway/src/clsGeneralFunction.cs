@@ -867,7 +867,7 @@ namespace ProjGateway
             try
             {
                 UInt16 intMaxFileNameLength;
-                string strg="";
+                string strValidText="";
                 intMaxFileNameLength = Convert.ToUInt16(strvFileName.Length);
                 uint intUnicodeValue = 0;
                 for (UInt16 intFileNameIndex = 0; intFileNameIndex <= intMaxFileNameLength - 1; intFileNameIndex++)
@@ -878,10 +878,10 @@ namespace ProjGateway
                     // returns "".
                     if (intUnicodeValue <= 0x00ff)
                     {
-                        strg = strg + strvFileName[intFileNameIndex];
+                        strValidText = strValidText + strvFileName[intFileNameIndex];
                     }
                 }
-                return strg;
+                return strValidText;
             }
             catch (Exception)
             {
@@ -891,20 +891,20 @@ namespace ProjGateway
         #endregion
 
         #region allowNumberOnly
-        public static string allowNumberOnly(string strmTempdata)
+        public static string allowNumberOnly(string strmInputText)
         {
             try
             {
-                for (int intmIndex = 0; intmIndex < strmTempdata.Length; intmIndex++)
+                for (int intmIndex = 0; intmIndex < strmInputText.Length; intmIndex++)
                 {
                     // The whole string is refused if any character is not a decimal digit. An
                     // empty string is returned as it is.
-                    if (strmTempdata[intmIndex] > '9' || strmTempdata[intmIndex] < '0')
+                    if (strmInputText[intmIndex] > '9' || strmInputText[intmIndex] < '0')
                     {
                         return "";
                     }
                 }
-                return strmTempdata;
+                return strmInputText;
             }
             catch (Exception)
             {
