@@ -351,13 +351,13 @@ namespace ProjGateway
 
         private void LoadToolStripContainerLang(ToolStripContainer objToolStripContainer)
         {
-            ToolStrip objTSTemp = new ToolStrip();
+            ToolStrip objToolStrip = new ToolStrip();
             foreach (Control obj in objToolStripContainer.TopToolStripPanel.Controls)
             {
                 if (obj.GetType().Name == "ToolStrip")
                 {
-                    objTSTemp = (ToolStrip)obj;
-                    foreach (ToolStripItem objTSItem in objTSTemp.Items)
+                    objToolStrip = (ToolStrip)obj;
+                    foreach (ToolStripItem objTSItem in objToolStrip.Items)
                     {
                         if (objTSItem.GetType().Name == "ToolStripButton")
                         {
@@ -420,18 +420,18 @@ namespace ProjGateway
         public string INIRead(string INIPath, string SectionName, string KeyName, string DefaultValue)
         {
             int Size;
-            string tStr;
+            string strBuffer;
 
             int RSize = 1024;
-            tStr = new string(' ', RSize);
+            strBuffer = new string(' ', RSize);
 
             // The API writes into the managed string's own memory. This relies on the string being
             // a freshly allocated instance that is not shared.
-            Size = GetPrivateProfileString(SectionName, KeyName, DefaultValue, tStr, tStr.Length, INIPath);
+            Size = GetPrivateProfileString(SectionName, KeyName, DefaultValue, strBuffer, strBuffer.Length, INIPath);
 
             if (Size > 0)
             {
-                return tStr.Substring(0, Size);
+                return strBuffer.Substring(0, Size);
             }
             else
             {
