@@ -759,7 +759,7 @@ namespace ProjGateway
             string strvDriver1Version = "";
             for (byte btmIndex = 0; btmIndex <= 2; btmIndex++)
             {
-                strvDriver1Version += Convert.ToChar(lmConfigData[DRIVER1_VERSION + btmIndex]).ToString().ToString();
+                strvDriver1Version += Convert.ToChar(lmConfigData[DRIVER1_VERSION + btmIndex]).ToString();
             }
             if (strvDriver1Version != clsGlobalVariables.ogAppdata.omProtocolInfo.Driver1Version)
             {
@@ -784,7 +784,7 @@ namespace ProjGateway
             string strvDriver2Varsion = "";
             for (byte btmIndex = 0; btmIndex <= 2; btmIndex++)
             {
-                strvDriver2Varsion += Convert.ToChar(lmConfigData[DRIVER2_VER_VERSION + btmIndex]).ToString().ToString();
+                strvDriver2Varsion += Convert.ToChar(lmConfigData[DRIVER2_VER_VERSION + btmIndex]).ToString();
             }
             if (strvDriver2Varsion != clsGlobalVariables.ogAppdata.omProtocolInfo.Driver2Version)
             {
@@ -796,7 +796,7 @@ namespace ProjGateway
             // earlier field has matched.
             for (byte btmIndex = 0; btmIndex <= 9; btmIndex++) //Read Password
             {
-                clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword[btmIndex] = Convert.ToByte(Convert.ToChar(lmConfigData[(ushort)(PASSWORD + btmIndex)]));
+                clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword[btmIndex] = lmConfigData[(ushort)(PASSWORD + btmIndex)];
             }
             return true;
         }
@@ -867,7 +867,7 @@ namespace ProjGateway
             try
             {
                 UInt16 intMaxFileNameLength;
-                string strg="";
+                string strValidText="";
                 intMaxFileNameLength = Convert.ToUInt16(strvFileName.Length);
                 uint intUnicodeValue = 0;
                 for (UInt16 intFileNameIndex = 0; intFileNameIndex <= intMaxFileNameLength - 1; intFileNameIndex++)
@@ -878,10 +878,10 @@ namespace ProjGateway
                     // returns "".
                     if (intUnicodeValue <= 0x00ff)
                     {
-                        strg = strg + strvFileName[intFileNameIndex];
+                        strValidText = strValidText + strvFileName[intFileNameIndex];
                     }
                 }
-                return strg;
+                return strValidText;
             }
             catch (Exception)
             {
@@ -891,20 +891,20 @@ namespace ProjGateway
         #endregion
 
         #region allowNumberOnly
-        public static string allowNumberOnly(string strmTempdata)
+        public static string allowNumberOnly(string strmInputText)
         {
             try
             {
-                for (int intmIndex = 0; intmIndex < strmTempdata.Length; intmIndex++)
+                for (int intmIndex = 0; intmIndex < strmInputText.Length; intmIndex++)
                 {
                     // The whole string is refused if any character is not a decimal digit. An
                     // empty string is returned as it is.
-                    if (Convert.ToChar(strmTempdata[intmIndex]) > '9' || Convert.ToChar(strmTempdata[intmIndex]) < '0')
+                    if (strmInputText[intmIndex] > '9' || strmInputText[intmIndex] < '0')
                     {
                         return "";
                     }
                 }
-                return strmTempdata;
+                return strmInputText;
             }
             catch (Exception)
             {
