@@ -65,7 +65,7 @@ namespace ProjGateway
 				//strmMin1
 				intIndex = strmValue.IndexOf(";");
 				strmTemp = strmValue.Substring(0, intIndex);
-				this.strmMin1 = strmTemp.ToString();
+				this.strmMin1 = strmTemp;
 				strmValue = strmValue.Remove(0, intIndex + 1);
 				intIndex = strmValue.IndexOf(";");
 				this.strmMax1 = strmValue.Substring(0, intIndex);
@@ -74,7 +74,7 @@ namespace ProjGateway
 				//strmMin2
 				intIndex = strmValue.IndexOf(";");
 				strmTemp = strmValue.Substring(0, intIndex);
-				this.strmMin2 = strmTemp.ToString();
+				this.strmMin2 = strmTemp;
 				strmValue = strmValue.Remove(0, intIndex + 1);
 				intIndex = strmValue.IndexOf(";");
 				this.strmMax2 = strmValue.Substring(0, intIndex);
@@ -83,7 +83,7 @@ namespace ProjGateway
 				//strmMin3
 				intIndex = strmValue.IndexOf(";");
 				strmTemp = strmValue.Substring(0, intIndex);
-				this.strmMin3 = strmTemp.ToString();
+				this.strmMin3 = strmTemp;
 				strmValue = strmValue.Remove(0, intIndex + 1);
 				intIndex = strmValue.IndexOf(";");
 				// Anything after the last ";" is ignored.
