@@ -37,7 +37,6 @@ namespace ProjGateway
 			try
 			{
 				int intIndex = 0;
-				string strmTemp = "";
 				// If a ";" is missing, IndexOf gives -1 and Substring throws; the catch then shows
 				// the error and leaves the later fields unset.
 				intIndex = strmValue.IndexOf(";");
@@ -64,8 +63,7 @@ namespace ProjGateway
 
 				//strmMin1
 				intIndex = strmValue.IndexOf(";");
-				strmTemp = strmValue.Substring(0, intIndex);
-				this.strmMin1 = strmTemp;
+				this.strmMin1 = strmValue.Substring(0, intIndex);
 				strmValue = strmValue.Remove(0, intIndex + 1);
 				intIndex = strmValue.IndexOf(";");
 				this.strmMax1 = strmValue.Substring(0, intIndex);
@@ -73,8 +71,7 @@ namespace ProjGateway
 
 				//strmMin2
 				intIndex = strmValue.IndexOf(";");
-				strmTemp = strmValue.Substring(0, intIndex);
-				this.strmMin2 = strmTemp;
+				this.strmMin2 = strmValue.Substring(0, intIndex);
 				strmValue = strmValue.Remove(0, intIndex + 1);
 				intIndex = strmValue.IndexOf(";");
 				this.strmMax2 = strmValue.Substring(0, intIndex);
@@ -82,8 +79,7 @@ namespace ProjGateway
 
 				//strmMin3
 				intIndex = strmValue.IndexOf(";");
-				strmTemp = strmValue.Substring(0, intIndex);
-				this.strmMin3 = strmTemp;
+				this.strmMin3 = strmValue.Substring(0, intIndex);
 				strmValue = strmValue.Remove(0, intIndex + 1);
 				intIndex = strmValue.IndexOf(";");
 				// Anything after the last ";" is ignored.
