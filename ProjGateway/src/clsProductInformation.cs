@@ -160,23 +160,23 @@ namespace ProjGateway
             switch (strvPropName)
             {
                 case "ProductName":
-                    return (byte)0;
+                    return (byte)enmProductInfoNum.PRODUCT_NAME;
                 case "ProductTag":
-                    return (byte)1;
+                    return (byte)enmProductInfoNum.PRODUCT_TAG;
                 case "ProductIndex":
-                    return (byte)2;
+                    return (byte)enmProductInfoNum.PRODUCT_INDEX;
                 case "FirmwareName":
-                    return (byte)3;
+                    return (byte)enmProductInfoNum.FIRMWARE_NAME;
                 case "FirmwareTag":
-                    return (byte)4;
+                    return (byte)enmProductInfoNum.FIRMWARE_TAG;
                 case "FirmwareCode":
-                    return (byte)5;
+                    return (byte)enmProductInfoNum.FIRMWARE_CODE;
                 case "FirmwareFilePath":
-                    return (byte)6;
+                    return (byte)enmProductInfoNum.FIRMWARE_FILE_PATH;
                 case "FirwareVersion":
-                    return (byte)7;
+                    return (byte)enmProductInfoNum.FIRMWARE_VERSION;
                 case "BrandingCode":
-                    return (byte)8;
+                    return (byte)enmProductInfoNum.BRANDING_CODE;
                 default:
                     return (byte)0;
             }
