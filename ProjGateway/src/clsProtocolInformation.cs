@@ -26,8 +26,8 @@ namespace ProjGateway
         #region public enumerators
 
         /// <summary>
-        /// The numbers here must match GetProtocolInfoNum, because that switch, not this enum,
-        /// picks the tag byte written for each property.
+        /// GetProtocolInfoNum maps each property to one of these numbers, which is the tag byte
+        /// written for it.
         /// </summary>
         public enum enmProtocolInfoNum : byte
         {
@@ -285,35 +285,35 @@ namespace ProjGateway
             switch (strvPropName)
             {
                 case "Driver1Name":
-                    return (byte)0;
+                    return (byte)enmProtocolInfoNum.DRIVER1_NAME;
                 case "Driver1Tag":
-                    return (byte)1;
+                    return (byte)enmProtocolInfoNum.DRIVER1_TAG;
                 case "Driver1FilePath":
-                    return (byte)2;
+                    return (byte)enmProtocolInfoNum.DRIVER1_FILE_PATH;
                 case "Driver1BaseIndex":
-                    return (byte)3;
+                    return (byte)enmProtocolInfoNum.DRIVER1_BASE_INDEX;
                 case "Driver1ChildIndex":
-                    return (byte)4;
+                    return (byte)enmProtocolInfoNum.DRIVER1_CHILD_INDEX;
                 case "Driver1Version":
-                    return (byte)5;
+                    return (byte)enmProtocolInfoNum.DRIVER1_VERSION;
                 case "Driver2Name":
-                    return (byte)6;
+                    return (byte)enmProtocolInfoNum.DRIVER2_NAME;
                 case "Driver2Tag":
-                    return (byte)7;
+                    return (byte)enmProtocolInfoNum.DRIVER2_TAG;
                 case "Driver2FilePath":
-                    return (byte)8;
+                    return (byte)enmProtocolInfoNum.DRIVER2_FILE_PATH;
                 case "Driver2BaseIndex":
-                    return (byte)9;
+                    return (byte)enmProtocolInfoNum.DRIVER2_BASE_INDEX;
                 case "Driver2ChildIndex":
-                    return (byte)10;
+                    return (byte)enmProtocolInfoNum.DRIVER2_CHILD_INDEX;
                 case "Driver2Version":
-                    return (byte)11;
+                    return (byte)enmProtocolInfoNum.DRIVER2_VERSION;
                 case "DownloadMode":
-                    return (byte)12;
+                    return (byte)enmProtocolInfoNum.DOWNLOAD_MODE;
                 case "BPDMode":
-                    return (byte)13;
+                    return (byte)enmProtocolInfoNum.BPDMODE;
                 case "CheckBPDMode":
-                    return (byte)14;
+                    return (byte)enmProtocolInfoNum.CHECKBPDMODE;
                 default:
                     return (byte)0;
             }
