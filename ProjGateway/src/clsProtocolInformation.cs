@@ -19,7 +19,7 @@ namespace ProjGateway
         private string strmD2ProtocolCode = "", strmD2ProtocolVarients = "", strmD2protocolMode = "";
         private byte btmSaveDownloadMode = 0;
         private byte btmSaveBPDMode = 0;
-        private byte btmCheckBPDMode = (byte)0;
+        private byte btmCheckBPDMode = 0;
 
         #endregion
 
