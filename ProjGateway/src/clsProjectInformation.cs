@@ -197,7 +197,7 @@ namespace ProjGateway
         /// </summary>
         public byte[] GetProjData()
         {
-            byte[] strvProj = null;
+            byte[] btaProjData = null;
             UInt16 Start = 0, End = 0;
             string strProjInfo = null;
             // Records follow the order that reflection returns the properties in, so readers
@@ -219,28 +219,28 @@ namespace ProjGateway
                             // 65536 bytes. Convert.ToByte throws on longer values and on
                             // characters above 255.
                             End = (UInt16)(End + 3);
-                            Array.Resize(ref strvProj, End);
-                            strvProj[Start] = Convert.ToByte(32);
-                            strvProj[Start + 1] = GetProjectInfoNum(objItemProp.Name);
-                            strvProj[Start + 2] = Convert.ToByte(strProjInfo.Length);
+                            Array.Resize(ref btaProjData, End);
+                            btaProjData[Start] = Convert.ToByte(32);
+                            btaProjData[Start + 1] = GetProjectInfoNum(objItemProp.Name);
+                            btaProjData[Start + 2] = Convert.ToByte(strProjInfo.Length);
 
                             Start = End;
                             End = (UInt16)(End + Convert.ToUInt16(strProjInfo.Length));
-                            Array.Resize(ref strvProj, End);
+                            Array.Resize(ref btaProjData, End);
 
 
                             // The bound End - 1 is fine here because this branch only runs for
                             // non-empty strings, so End is always greater than Start.
                             for (UInt16 ProjectInformationIndex = Start; ProjectInformationIndex <= (End - 1); ProjectInformationIndex++)
                             {
-                                strvProj[ProjectInformationIndex] = Convert.ToByte(strProjInfo[ProjectInformationIndex - Start]);
+                                btaProjData[ProjectInformationIndex] = Convert.ToByte(strProjInfo[ProjectInformationIndex - Start]);
                             }
                         }
                     }
                 }
             }
 
-            return strvProj;
+            return btaProjData;
         }
         #endregion
 
