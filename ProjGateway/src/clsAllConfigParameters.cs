@@ -34,8 +34,8 @@ namespace ProjGateway
         public System.UInt16 usmLocationURLPort;
         public byte btmFirmwareCode;
         private byte[] btmReserved1 = new byte[1];
-        private clsPortParameters[] omPort = new clsPortParameters[2] { new clsPortParameters(), new clsPortParameters() };
-        private byte[] btmModName = new byte[40];
+        private clsPortParameters[] omPort = new clsPortParameters[MAX_S2E_PORTS] { new clsPortParameters(), new clsPortParameters() };
+        private byte[] btmModName = new byte[MOD_NAME_LEN];
         public UInt32 uimStaticIP_optional;
         public UInt32 uimGatewayIP_optional;
         public UInt32 uimSubnetMask_optional;
@@ -508,7 +508,7 @@ namespace ProjGateway
             public byte btmTotalMainProcessDataBlk;
             public byte btmTransparentMode;
             public byte btmGwyModes;
-            public byte[] btmWebPassword = new byte[10];
+            public byte[] btmWebPassword = new byte[PASSWORD_LEN];
             public byte btmLockFirmware;
             public byte[] btmFWReservedByte = new byte[1];
 
@@ -602,7 +602,7 @@ namespace ProjGateway
                 btmGwyModes = 3;
                 // The password is padded with zero bytes to fill exactly PASSWORD_LEN bytes,
                 // because BlockData and GetBinaryData write the whole array.
-                btmWebPassword = new byte[10] { Convert.ToByte('g'), Convert.ToByte('a'), Convert.ToByte('t'), 
+                btmWebPassword = new byte[PASSWORD_LEN] { Convert.ToByte('g'), Convert.ToByte('a'), Convert.ToByte('t'), 
                                             Convert.ToByte('e'), Convert.ToByte('w'), Convert.ToByte('a'), 
                                             Convert.ToByte('y'), Convert.ToByte('\0'), Convert.ToByte('\0'), Convert.ToByte('\0') };
                 btmLockFirmware = 1;
