@@ -183,7 +183,7 @@ namespace ProjGateway
                 clsConvert.ListBytesToData(ref value, ref uimGatewayIP_optional);
                 clsConvert.ListBytesToData(ref value, ref uimSubnetMask_optional);
                 clsConvert.ListBytesToData(ref value, ref btmReserved2);
-                byte lsmcount = 0;
+                byte btPortIndex = 0;
                 UInt16 uspLen = 0;
                 // After the fixed header, the remaining bytes are read as a run of tagged blocks
                 // until the list is empty. A block whose tag is neither PORT_PARA nor CONFIG_PARA
@@ -192,9 +192,9 @@ namespace ProjGateway
                 while (value.Count != 0)
                 {
                     List<byte> lsmTempValue;
-                    byte lsmFrameID = value[0];
+                    byte btFrameID = value[0];
                     value.RemoveAt(0);
-                    switch (lsmFrameID)
+                    switch (btFrameID)
                     {
                         case ((byte)enmAllConfigObjType.PORT_PARA):
                             // Port blocks carry a one-byte length while the config block carries a
@@ -213,8 +213,8 @@ namespace ProjGateway
                             // Port blocks fill omPort in the order they arrive, so the first one
                             // becomes port 1. A third port block would index past the two-element
                             // array and throw.
-                            omPort[lsmcount].BlockData = lsmTempValue;
-                            lsmcount++;
+                            omPort[btPortIndex].BlockData = lsmTempValue;
+                            btPortIndex++;
                             break;
                         case ((byte)enmAllConfigObjType.CONFIG_PARA):
                             // The length is two bytes here because the config block wraps all
@@ -1325,22 +1325,22 @@ namespace ProjGateway
                 // only its tag byte dropped.
                 set
                 {
-                    byte lsmLen;
+                    byte btLen;
                     while (value.Count != 0)
                     {
                         List<byte> lsmTemp;
-                        byte lsmBlk = value[0];
+                        byte btBlkID = value[0];
                         value.RemoveAt(0);
 
-                        switch (lsmBlk)
+                        switch (btBlkID)
                         {
                             case ((byte)clsConfigParameters.enmConfigObjType.FRW_G_SETTINGS):
-                                lsmLen = value[0];
+                                btLen = value[0];
                                 value.RemoveAt(0);
                                 lsmTemp = new List<byte>();
                                 // Each sub-block length is a single byte, so a byte counter is
                                 // enough.
-                                for (byte i = 0; i < lsmLen; i++)
+                                for (byte i = 0; i < btLen; i++)
                                 {
                                     lsmTemp.Add(value[0]);
                                     value.RemoveAt(0);
@@ -1348,10 +1348,10 @@ namespace ProjGateway
                                 omFWGenSettings.BlockData = lsmTemp;
                                 break;
                             case ((byte)clsConfigParameters.enmConfigObjType.DRV1_COMM_PARA):
-                                lsmLen = value[0];
+                                btLen = value[0];
                                 value.RemoveAt(0);
                                 lsmTemp = new List<byte>();
-                                for (byte i = 0; i < lsmLen; i++)
+                                for (byte i = 0; i < btLen; i++)
                                 {
                                     lsmTemp.Add(value[0]);
                                     value.RemoveAt(0);
@@ -1359,10 +1359,10 @@ namespace ProjGateway
                                 omDrv1CommParameters.BlockData = lsmTemp;
                                 break;
                             case ((byte)clsConfigParameters.enmConfigObjType.DRV1_G_PARA):
-                                lsmLen = value[0];
+                                btLen = value[0];
                                 value.RemoveAt(0);
                                 lsmTemp = new List<byte>();
-                                for (byte i = 0; i < lsmLen; i++)
+                                for (byte i = 0; i < btLen; i++)
                                 {
                                     lsmTemp.Add(value[0]);
                                     value.RemoveAt(0);
@@ -1370,10 +1370,10 @@ namespace ProjGateway
                                 omDrv1GParameters.BlockData = lsmTemp;
                                 break;
                             case ((byte)clsConfigParameters.enmConfigObjType.DRV1_PORT_SETTING):
-                                lsmLen = value[0];
+                                btLen = value[0];
                                 value.RemoveAt(0);
                                 lsmTemp = new List<byte>();
-                                for (byte i = 0; i < lsmLen; i++)
+                                for (byte i = 0; i < btLen; i++)
                                 {
                                     lsmTemp.Add(value[0]);
                                     value.RemoveAt(0);
@@ -1381,10 +1381,10 @@ namespace ProjGateway
                                 omDrv1PortSettings.BlockData = lsmTemp;
                                 break;
                             case ((byte)clsConfigParameters.enmConfigObjType.DRV2_COMM_PARA):
-                                lsmLen = value[0];
+                                btLen = value[0];
                                 value.RemoveAt(0);
                                 lsmTemp = new List<byte>();
-                                for (byte i = 0; i < lsmLen; i++)
+                                for (byte i = 0; i < btLen; i++)
                                 {
                                     lsmTemp.Add(value[0]);
                                     value.RemoveAt(0);
@@ -1392,10 +1392,10 @@ namespace ProjGateway
                                 omDrv2CommParameters.BlockData = lsmTemp;
                                 break;
                             case ((byte)clsConfigParameters.enmConfigObjType.DRV2_G_PARA):
-                                lsmLen = value[0];
+                                btLen = value[0];
                                 value.RemoveAt(0);
                                 lsmTemp = new List<byte>();
-                                for (byte i = 0; i < lsmLen; i++)
+                                for (byte i = 0; i < btLen; i++)
                                 {
                                     lsmTemp.Add(value[0]);
                                     value.RemoveAt(0);
@@ -1403,10 +1403,10 @@ namespace ProjGateway
                                 omDrv2GParameters.BlockData = lsmTemp;
                                 break;
                             case ((byte)clsConfigParameters.enmConfigObjType.DRV2_PORT_SETTING):
-                                lsmLen = value[0];
+                                btLen = value[0];
                                 value.RemoveAt(0);
                                 lsmTemp = new List<byte>();
-                                for (byte i = 0; i < lsmLen; i++)
+                                for (byte i = 0; i < btLen; i++)
                                 {
                                     lsmTemp.Add(value[0]);
                                     value.RemoveAt(0);
