@@ -424,7 +424,7 @@ namespace ProjGateway
         private void BuildDriver1Tree()
         {
             #region Declaration
-            byte tby1BaseLoopCtrl = 0;
+            byte tbyBaseLoopCtrl = 0;
             byte tbyChildLoopCtrl = 0;
             string tstrFuLNode = "";
             #endregion
@@ -433,30 +433,30 @@ namespace ProjGateway
             {
                 // Counts come from the product INI and are parsed as byte. A missing or
                 // non-numeric value throws and is reported by the catch, leaving the tree unbuilt.
-                tby1BaseLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "BASE_Type_COUNT", "D1TotalProtocolCount", ""));
+                tbyBaseLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "BASE_Type_COUNT", "D1TotalProtocolCount", ""));
                 TreeNode tDriver1Treenode;
                 TreeNode tDriver1SubTreenode;
                 TreeNode tDriver1FuLTreenode = new TreeNode("", 0, 0);
                 tDriver1FuLTreenode.Tag = "Driver1 Protocol";
-                for (byte ttemp = 1; ttemp <= tby1BaseLoopCtrl; ttemp++)
+                for (byte tbyBaseNo = 1; tbyBaseNo <= tbyBaseLoopCtrl; tbyBaseNo++)
                 {
                     //inserting node
-                    tDriver1Treenode = new TreeNode("", ttemp, ttemp);
-                    tDriver1Treenode.Name = "" + tDriver1Treenode + ttemp;
-                    tDriver1Treenode.Tag = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "Driver1_BASE_NAME", "BASE" + ttemp, "");
+                    tDriver1Treenode = new TreeNode("", tbyBaseNo, tbyBaseNo);
+                    tDriver1Treenode.Name = "" + tDriver1Treenode + tbyBaseNo;
+                    tDriver1Treenode.Tag = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "Driver1_BASE_NAME", "BASE" + tbyBaseNo, "");
 
                     // Every base node gets the same child list. The child count and items are
                     // keyed only by firmware version, not by base.
                     tbyChildLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D1_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "Count", ""));
-                    for (byte t2ndtemp = 1; t2ndtemp <= tbyChildLoopCtrl; t2ndtemp++)
+                    for (byte tbyChildNo = 1; tbyChildNo <= tbyChildLoopCtrl; tbyChildNo++)
                     {
 
                         //inserting node
-                        tDriver1SubTreenode = new TreeNode("", t2ndtemp, t2ndtemp);
-                        tDriver1SubTreenode.Name = "" + tDriver1SubTreenode + ttemp;
+                        tDriver1SubTreenode = new TreeNode("", tbyChildNo, tbyChildNo);
+                        tDriver1SubTreenode.Name = "" + tDriver1SubTreenode + tbyBaseNo;
 
                         // get the node name from ini top level node
-                        tstrFuLNode = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D1_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + t2ndtemp, "");
+                        tstrFuLNode = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D1_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + tbyChildNo, "");
 
                         //Formate Like ABC:Acc
                         tDriver1SubTreenode.Tag = SeprateTagFrmString(tstrFuLNode);
@@ -495,35 +495,35 @@ namespace ProjGateway
         private void BuildDriver2Tree()
         {
             #region Declaration
-            byte tby1BaseLoopCtrl = 0;
+            byte tbyBaseLoopCtrl = 0;
             byte tbyChildLoopCtrl = 0;
             string tstrFuLNode = "";
             #endregion
 
             try
             {
-                tby1BaseLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "BASE_Type_COUNT", "D2TotalProtocolCount", ""));
+                tbyBaseLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "BASE_Type_COUNT", "D2TotalProtocolCount", ""));
                 TreeNode tDriver2Treenode;
                 TreeNode tDriver2SubTreenode;
                 TreeNode tDriver2FuLTreenode = new TreeNode("", 0, 0);
                 tDriver2FuLTreenode.Tag = "Driver2 Protocol";
-                for (byte ttemp = 1; ttemp <= tby1BaseLoopCtrl; ttemp++)
+                for (byte tbyBaseNo = 1; tbyBaseNo <= tbyBaseLoopCtrl; tbyBaseNo++)
                 {
                     //inserting node
-                    tDriver2Treenode = new TreeNode("", ttemp, ttemp);
-                    tDriver2Treenode.Name = "" + tDriver2Treenode + ttemp;
-                    tDriver2Treenode.Tag = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "Driver2_BASE_NAME", "BASE" + ttemp, "");
+                    tDriver2Treenode = new TreeNode("", tbyBaseNo, tbyBaseNo);
+                    tDriver2Treenode.Name = "" + tDriver2Treenode + tbyBaseNo;
+                    tDriver2Treenode.Tag = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "Driver2_BASE_NAME", "BASE" + tbyBaseNo, "");
 
                     tbyChildLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D2_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "Count", ""));
-                    for (byte t2ndtemp = 1; t2ndtemp <= tbyChildLoopCtrl; t2ndtemp++)
+                    for (byte tbyChildNo = 1; tbyChildNo <= tbyChildLoopCtrl; tbyChildNo++)
                     {
 
                         //inserting node
-                        tDriver2SubTreenode = new TreeNode("", t2ndtemp, t2ndtemp);
-                        tDriver2SubTreenode.Name = "" + tDriver2SubTreenode + ttemp;
+                        tDriver2SubTreenode = new TreeNode("", tbyChildNo, tbyChildNo);
+                        tDriver2SubTreenode.Name = "" + tDriver2SubTreenode + tbyBaseNo;
 
                         // get the node name from ini top level node
-                        tstrFuLNode = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D2_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + t2ndtemp, "");
+                        tstrFuLNode = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D2_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + tbyChildNo, "");
 
                         //Formate Like ABC:Acc
                         tDriver2SubTreenode.Tag = SeprateTagFrmString(tstrFuLNode);
