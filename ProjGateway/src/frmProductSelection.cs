@@ -42,8 +42,7 @@ namespace ProjGateway
                 this.MdiParent = Program.frmMain;
                 // The UI culture is always forced to en-US here, whatever the system language,
                 // before the resource strings are loaded into the controls.
-                String sCulture = "en-US";
-                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(sCulture);
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
                 UpdateLanguage.LoadResStrings(this);
                 BuildProductTree();
                 treProductSelection.Nodes[0].Expand();

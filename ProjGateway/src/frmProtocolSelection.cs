@@ -215,8 +215,7 @@ namespace ProjGateway
 
             // The UI culture is forced to en-US on this thread regardless of system settings,
             // before resource strings are loaded.
-            String m_culture = "en-US";
-            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(m_culture);
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
             // update language of the form
             UpdateLanguage.LoadResStrings(this);
 
