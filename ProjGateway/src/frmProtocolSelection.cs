@@ -289,7 +289,7 @@ namespace ProjGateway
                     treDriver1Treeview.SelectedNode.NodeFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, ((System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline)));
 
                     // change the tag name in inverted comma to Protocol Version  
-                    rtxDir1ProtoDesc.Text = ResrcF.GetString(treDriver1Treeview.SelectedNode.Tag + "Desc"); ;
+                    rtxDir1ProtoDesc.Text = ResrcF.GetString(treDriver1Treeview.SelectedNode.Tag + "Desc");
                     #region Driver 1 Version
                     // INI item keys are 1-based. Node index 0 reads "ITEM1".
                     string tstrTypeRaw = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D1_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + (treDriver1Treeview.SelectedNode.Index + 1), "");
@@ -340,7 +340,7 @@ namespace ProjGateway
                     treDriver2Treeview.SelectedNode.BackColor = Control.DefaultBackColor;
                     treDriver2Treeview.SelectedNode.NodeFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, ((System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline)));
                     // change the tag name in inverted comma to Protocol Version  
-                    rtxDir2ProtoDesc.Text = ResrcF.GetString(treDriver2Treeview.SelectedNode.Tag + "Desc"); ;
+                    rtxDir2ProtoDesc.Text = ResrcF.GetString(treDriver2Treeview.SelectedNode.Tag + "Desc");
                     #region Driver 2 Version
                     string tstrTypeRaw = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D2_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + (treDriver2Treeview.SelectedNode.Index + 1), "");
                     clsGeneralFunction.FillVersionInfo(tstrTypeRaw, cboDriver2Ver);
