@@ -33,7 +33,7 @@ namespace ProjGateway
         {
             try
             {
-                // The flag is read before the load steps and written back at 69, so any change
+                // The flag is read before the load steps and written back after them, so any change
                 // they make to it is undone and opening the form alone never marks the project as
                 // changed.
                 bool blnSaveFlag = clsGlobalVariables.blnSaveFlage;
