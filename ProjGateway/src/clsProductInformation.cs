@@ -116,10 +116,8 @@ namespace ProjGateway
             ushort usiNumBytes = 0;
             ushort usiStart;
             string strmPropVal = null;
-            System.Reflection.PropertyInfo PropInfo;
-            foreach (System.Reflection.PropertyInfo PropInfo_loopVariable in this.GetType().GetProperties())
+            foreach (System.Reflection.PropertyInfo PropInfo in this.GetType().GetProperties())
             {
-                PropInfo = PropInfo_loopVariable;
                 if (PropInfo.GetValue(this, null) != null)
                 {
                     strmPropVal = PropInfo.GetValue(this, null).ToString();

@@ -230,12 +230,10 @@ namespace ProjGateway
             ushort usiNumBytes = 0;
             ushort usiStart;
             string strmPropVal = null;
-            System.Reflection.PropertyInfo PropInfo;
             // Reflection does not promise any property order, so records may come out in any
             // order. Readers should find fields by id byte, not by position.
-            foreach (System.Reflection.PropertyInfo PropInfo_loopVariable in this.GetType().GetProperties())
+            foreach (System.Reflection.PropertyInfo PropInfo in this.GetType().GetProperties())
             {
-                PropInfo = PropInfo_loopVariable;
                 // Setting a tag clears the derived codes on bad input, but the codes themselves
                 // are never written here because their properties cannot be written.
                 if (PropInfo.CanWrite)
