@@ -19,15 +19,15 @@ namespace ProjGateway
         private string strmD2ProtocolCode = "", strmD2ProtocolVarients = "", strmD2protocolMode = "";
         private byte btmSaveDownloadMode = 0;
         private byte btmSaveBPDMode = 0;
-        private byte btmCheckBPDMode = (byte)0;
+        private byte btmCheckBPDMode = 0;
 
         #endregion
 
         #region public enumerators
 
         /// <summary>
-        /// The numbers here must match GetProtocolInfoNum, because that switch, not this enum,
-        /// picks the tag byte written for each property.
+        /// GetProtocolInfoNum maps each property to one of these numbers, which is the tag byte
+        /// written for it.
         /// </summary>
         public enum enmProtocolInfoNum : byte
         {
@@ -230,12 +230,10 @@ namespace ProjGateway
             ushort usiNumBytes = 0;
             ushort usiStart;
             string strmPropVal = null;
-            System.Reflection.PropertyInfo PropInfo;
             // Reflection does not promise any property order, so records may come out in any
             // order. Readers should find fields by id byte, not by position.
-            foreach (System.Reflection.PropertyInfo PropInfo_loopVariable in this.GetType().GetProperties())
+            foreach (System.Reflection.PropertyInfo PropInfo in this.GetType().GetProperties())
             {
-                PropInfo = PropInfo_loopVariable;
                 // Setting a tag clears the derived codes on bad input, but the codes themselves
                 // are never written here because their properties cannot be written.
                 if (PropInfo.CanWrite)
@@ -285,35 +283,35 @@ namespace ProjGateway
             switch (strvPropName)
             {
                 case "Driver1Name":
-                    return (byte)0;
+                    return (byte)enmProtocolInfoNum.DRIVER1_NAME;
                 case "Driver1Tag":
-                    return (byte)1;
+                    return (byte)enmProtocolInfoNum.DRIVER1_TAG;
                 case "Driver1FilePath":
-                    return (byte)2;
+                    return (byte)enmProtocolInfoNum.DRIVER1_FILE_PATH;
                 case "Driver1BaseIndex":
-                    return (byte)3;
+                    return (byte)enmProtocolInfoNum.DRIVER1_BASE_INDEX;
                 case "Driver1ChildIndex":
-                    return (byte)4;
+                    return (byte)enmProtocolInfoNum.DRIVER1_CHILD_INDEX;
                 case "Driver1Version":
-                    return (byte)5;
+                    return (byte)enmProtocolInfoNum.DRIVER1_VERSION;
                 case "Driver2Name":
-                    return (byte)6;
+                    return (byte)enmProtocolInfoNum.DRIVER2_NAME;
                 case "Driver2Tag":
-                    return (byte)7;
+                    return (byte)enmProtocolInfoNum.DRIVER2_TAG;
                 case "Driver2FilePath":
-                    return (byte)8;
+                    return (byte)enmProtocolInfoNum.DRIVER2_FILE_PATH;
                 case "Driver2BaseIndex":
-                    return (byte)9;
+                    return (byte)enmProtocolInfoNum.DRIVER2_BASE_INDEX;
                 case "Driver2ChildIndex":
-                    return (byte)10;
+                    return (byte)enmProtocolInfoNum.DRIVER2_CHILD_INDEX;
                 case "Driver2Version":
-                    return (byte)11;
+                    return (byte)enmProtocolInfoNum.DRIVER2_VERSION;
                 case "DownloadMode":
-                    return (byte)12;
+                    return (byte)enmProtocolInfoNum.DOWNLOAD_MODE;
                 case "BPDMode":
-                    return (byte)13;
+                    return (byte)enmProtocolInfoNum.BPDMODE;
                 case "CheckBPDMode":
-                    return (byte)14;
+                    return (byte)enmProtocolInfoNum.CHECKBPDMODE;
                 default:
                     return (byte)0;
             }

@@ -33,7 +33,7 @@ namespace ProjGateway
         {
             try
             {
-                // The flag is read before the load steps and written back at 69, so any change
+                // The flag is read before the load steps and written back after them, so any change
                 // they make to it is undone and opening the form alone never marks the project as
                 // changed.
                 bool blnSaveFlag = clsGlobalVariables.blnSaveFlage;
@@ -42,8 +42,7 @@ namespace ProjGateway
                 this.MdiParent = Program.frmMain;
                 // The UI culture is always forced to en-US here, whatever the system language,
                 // before the resource strings are loaded into the controls.
-                String sCulture = "en-US";
-                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(sCulture);
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
                 UpdateLanguage.LoadResStrings(this);
                 BuildProductTree();
                 treProductSelection.Nodes[0].Expand();

@@ -215,8 +215,7 @@ namespace ProjGateway
 
             // The UI culture is forced to en-US on this thread regardless of system settings,
             // before resource strings are loaded.
-            String m_culture = "en-US";
-            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(m_culture);
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
             // update language of the form
             UpdateLanguage.LoadResStrings(this);
 
@@ -290,7 +289,7 @@ namespace ProjGateway
                     treDriver1Treeview.SelectedNode.NodeFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, ((System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline)));
 
                     // change the tag name in inverted comma to Protocol Version  
-                    rtxDir1ProtoDesc.Text = ResrcF.GetString(treDriver1Treeview.SelectedNode.Tag + "Desc"); ;
+                    rtxDir1ProtoDesc.Text = ResrcF.GetString(treDriver1Treeview.SelectedNode.Tag + "Desc");
                     #region Driver 1 Version
                     // INI item keys are 1-based. Node index 0 reads "ITEM1".
                     string tstrTypeRaw = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D1_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + (treDriver1Treeview.SelectedNode.Index + 1), "");
@@ -341,7 +340,7 @@ namespace ProjGateway
                     treDriver2Treeview.SelectedNode.BackColor = Control.DefaultBackColor;
                     treDriver2Treeview.SelectedNode.NodeFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, ((System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Underline)));
                     // change the tag name in inverted comma to Protocol Version  
-                    rtxDir2ProtoDesc.Text = ResrcF.GetString(treDriver2Treeview.SelectedNode.Tag + "Desc"); ;
+                    rtxDir2ProtoDesc.Text = ResrcF.GetString(treDriver2Treeview.SelectedNode.Tag + "Desc");
                     #region Driver 2 Version
                     string tstrTypeRaw = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D2_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + (treDriver2Treeview.SelectedNode.Index + 1), "");
                     clsGeneralFunction.FillVersionInfo(tstrTypeRaw, cboDriver2Ver);
@@ -424,7 +423,7 @@ namespace ProjGateway
         private void BuildDriver1Tree()
         {
             #region Declaration
-            byte tby1BaseLoopCtrl = 0;
+            byte tbyBaseLoopCtrl = 0;
             byte tbyChildLoopCtrl = 0;
             string tstrFuLNode = "";
             #endregion
@@ -433,30 +432,30 @@ namespace ProjGateway
             {
                 // Counts come from the product INI and are parsed as byte. A missing or
                 // non-numeric value throws and is reported by the catch, leaving the tree unbuilt.
-                tby1BaseLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "BASE_Type_COUNT", "D1TotalProtocolCount", ""));
+                tbyBaseLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "BASE_Type_COUNT", "D1TotalProtocolCount", ""));
                 TreeNode tDriver1Treenode;
                 TreeNode tDriver1SubTreenode;
                 TreeNode tDriver1FuLTreenode = new TreeNode("", 0, 0);
                 tDriver1FuLTreenode.Tag = "Driver1 Protocol";
-                for (byte ttemp = 1; ttemp <= tby1BaseLoopCtrl; ttemp++)
+                for (byte tbyBaseNo = 1; tbyBaseNo <= tbyBaseLoopCtrl; tbyBaseNo++)
                 {
                     //inserting node
-                    tDriver1Treenode = new TreeNode("", ttemp, ttemp);
-                    tDriver1Treenode.Name = "" + tDriver1Treenode + ttemp;
-                    tDriver1Treenode.Tag = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "Driver1_BASE_NAME", "BASE" + ttemp, "");
+                    tDriver1Treenode = new TreeNode("", tbyBaseNo, tbyBaseNo);
+                    tDriver1Treenode.Name = "" + tDriver1Treenode + tbyBaseNo;
+                    tDriver1Treenode.Tag = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "Driver1_BASE_NAME", "BASE" + tbyBaseNo, "");
 
                     // Every base node gets the same child list. The child count and items are
                     // keyed only by firmware version, not by base.
                     tbyChildLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D1_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "Count", ""));
-                    for (byte t2ndtemp = 1; t2ndtemp <= tbyChildLoopCtrl; t2ndtemp++)
+                    for (byte tbyChildNo = 1; tbyChildNo <= tbyChildLoopCtrl; tbyChildNo++)
                     {
 
                         //inserting node
-                        tDriver1SubTreenode = new TreeNode("", t2ndtemp, t2ndtemp);
-                        tDriver1SubTreenode.Name = "" + tDriver1SubTreenode + ttemp;
+                        tDriver1SubTreenode = new TreeNode("", tbyChildNo, tbyChildNo);
+                        tDriver1SubTreenode.Name = "" + tDriver1SubTreenode + tbyBaseNo;
 
                         // get the node name from ini top level node
-                        tstrFuLNode = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D1_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + t2ndtemp, "");
+                        tstrFuLNode = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D1_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + tbyChildNo, "");
 
                         //Formate Like ABC:Acc
                         tDriver1SubTreenode.Tag = SeprateTagFrmString(tstrFuLNode);
@@ -495,35 +494,35 @@ namespace ProjGateway
         private void BuildDriver2Tree()
         {
             #region Declaration
-            byte tby1BaseLoopCtrl = 0;
+            byte tbyBaseLoopCtrl = 0;
             byte tbyChildLoopCtrl = 0;
             string tstrFuLNode = "";
             #endregion
 
             try
             {
-                tby1BaseLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "BASE_Type_COUNT", "D2TotalProtocolCount", ""));
+                tbyBaseLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "BASE_Type_COUNT", "D2TotalProtocolCount", ""));
                 TreeNode tDriver2Treenode;
                 TreeNode tDriver2SubTreenode;
                 TreeNode tDriver2FuLTreenode = new TreeNode("", 0, 0);
                 tDriver2FuLTreenode.Tag = "Driver2 Protocol";
-                for (byte ttemp = 1; ttemp <= tby1BaseLoopCtrl; ttemp++)
+                for (byte tbyBaseNo = 1; tbyBaseNo <= tbyBaseLoopCtrl; tbyBaseNo++)
                 {
                     //inserting node
-                    tDriver2Treenode = new TreeNode("", ttemp, ttemp);
-                    tDriver2Treenode.Name = "" + tDriver2Treenode + ttemp;
-                    tDriver2Treenode.Tag = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "Driver2_BASE_NAME", "BASE" + ttemp, "");
+                    tDriver2Treenode = new TreeNode("", tbyBaseNo, tbyBaseNo);
+                    tDriver2Treenode.Name = "" + tDriver2Treenode + tbyBaseNo;
+                    tDriver2Treenode.Tag = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "Driver2_BASE_NAME", "BASE" + tbyBaseNo, "");
 
                     tbyChildLoopCtrl = Convert.ToByte(UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D2_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "Count", ""));
-                    for (byte t2ndtemp = 1; t2ndtemp <= tbyChildLoopCtrl; t2ndtemp++)
+                    for (byte tbyChildNo = 1; tbyChildNo <= tbyChildLoopCtrl; tbyChildNo++)
                     {
 
                         //inserting node
-                        tDriver2SubTreenode = new TreeNode("", t2ndtemp, t2ndtemp);
-                        tDriver2SubTreenode.Name = "" + tDriver2SubTreenode + ttemp;
+                        tDriver2SubTreenode = new TreeNode("", tbyChildNo, tbyChildNo);
+                        tDriver2SubTreenode.Name = "" + tDriver2SubTreenode + tbyBaseNo;
 
                         // get the node name from ini top level node
-                        tstrFuLNode = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D2_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + t2ndtemp, "");
+                        tstrFuLNode = UpdateLanguage.INIRead(clsGlobalVariables.strgProductInfoINI, "D2_TYPE_" + clsGlobalVariables.ogAppdata.omProductInfo.FirwareVersion, "ITEM" + tbyChildNo, "");
 
                         //Formate Like ABC:Acc
                         tDriver2SubTreenode.Tag = SeprateTagFrmString(tstrFuLNode);
