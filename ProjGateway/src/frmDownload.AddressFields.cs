@@ -741,7 +741,7 @@ namespace ProjGateway
             // escaping. The controls filled so far keep their values.
             try
             {
-                int ComDetail;
+                int intSemicolonPos;
                 /// Fill port number
                 cboPort.Items.Clear();
                 cboPortValue.Items.Clear();
@@ -756,14 +756,14 @@ namespace ProjGateway
                     // the value to the hidden cboPortValue at the same index, so the two lists
                     // must stay the same length and order.
                     strTemp = UpdateLanguage.INIRead(clsGlobalVariables.strgDriver1INI, "Port", "Port" + Index, "");
-                    ComDetail = strTemp.IndexOf(";");
-                    string TempPortValue;
-                    TempPortValue = strTemp.Substring(0, ComDetail);
-                    cboPort.Items.Add(TempPortValue);
-                    strTemp = strTemp.Remove(0, ComDetail + 1);
-                    ComDetail = strTemp.IndexOf(";");
+                    intSemicolonPos = strTemp.IndexOf(";");
+                    string strPortName;
+                    strPortName = strTemp.Substring(0, intSemicolonPos);
+                    cboPort.Items.Add(strPortName);
+                    strTemp = strTemp.Remove(0, intSemicolonPos + 1);
+                    intSemicolonPos = strTemp.IndexOf(";");
                     // The second field must also end with ';', or Substring gets -1 and throws.
-                    strTemp = strTemp.Substring(0, ComDetail);
+                    strTemp = strTemp.Substring(0, intSemicolonPos);
                     cboPortValue.Items.Add(strTemp);
                 }
                 // Index 0 needs a count of at least 1. An empty list throws here.
@@ -800,16 +800,16 @@ namespace ProjGateway
                 for (byte Index = 1; Index <= Count; Index++)
                 {
                     strTemp = UpdateLanguage.INIRead(clsGlobalVariables.strgDriver1INI, "Parity", "Parity" + Index, "");
-                    ComDetail = strTemp.IndexOf(";");
-                    string TempPortValue;
-                    TempPortValue = strTemp.Substring(0, ComDetail);
+                    intSemicolonPos = strTemp.IndexOf(";");
+                    string strParityName;
+                    strParityName = strTemp.Substring(0, intSemicolonPos);
                     // Parity names are translated through the resource strings, while the raw
                     // values stay untranslated in cboParityValue.
-                    TempPortValue = ResrcF.GetString(TempPortValue);
-                    cboParity.Items.Add(TempPortValue);
-                    strTemp = strTemp.Remove(0, ComDetail + 1);
-                    ComDetail = strTemp.IndexOf(";");
-                    strTemp = strTemp.Substring(0, ComDetail);
+                    strParityName = ResrcF.GetString(strParityName);
+                    cboParity.Items.Add(strParityName);
+                    strTemp = strTemp.Remove(0, intSemicolonPos + 1);
+                    intSemicolonPos = strTemp.IndexOf(";");
+                    strTemp = strTemp.Substring(0, intSemicolonPos);
                     cboParityValue.Items.Add(strTemp);
                 }
                 cboParity.SelectedIndex = 0;

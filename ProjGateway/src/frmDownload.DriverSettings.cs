@@ -329,22 +329,22 @@ namespace ProjGateway
 
         private void MiscelleniousSetData()
         {
-            string strTemp = "";
+            string strPassword = "";
             ushort index;
             // The password buffer is a fixed-length byte array. Zero bytes are skipped rather than
             // treated as a terminator, and each remaining byte is mapped straight to a char.
             for (index = 0; index <= clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword.Length - 1; index++)
             {
                 if (clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword[index] != 0)
-                    strTemp = strTemp + Convert.ToChar(clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword[index]);
+                    strPassword = strPassword + Convert.ToChar(clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword[index]);
             }
-            if (strTemp != "")
+            if (strPassword != "")
             {
                 // A stored password equal to "gateway" is shown as empty, the same as no password
                 // at all. Only other values are filled into both password boxes.
-                if (strTemp != "gateway")
+                if (strPassword != "gateway")
                 {
-                    txtConfirmNewPassword.Text = txtNewPassword.Text = strTemp;
+                    txtConfirmNewPassword.Text = txtNewPassword.Text = strPassword;
                 }
                 else
                 {

@@ -254,7 +254,7 @@ namespace ProjGateway
         private void frmDownload_Load(object sender, EventArgs e)
         {
             //Keep the save flag unchanged while loading
-            bool blntemp = clsGlobalVariables.blnSaveFlage;
+            bool blnSaveFlage = clsGlobalVariables.blnSaveFlage;
 
             dgLocator.Focus();
 
@@ -334,9 +334,9 @@ namespace ProjGateway
             if (System.IO.File.Exists(System.IO.Path.Combine(clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath, clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName + clsGlobalVariables.PROJ_FILE_EXTENSION)))
             {
 
-                System.IO.FileAttributes fa = (System.IO.File.GetAttributes(System.IO.Path.Combine(clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath, clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName + clsGlobalVariables.PROJ_FILE_EXTENSION)));
+                System.IO.FileAttributes enmFileAttributes = (System.IO.File.GetAttributes(System.IO.Path.Combine(clsGlobalVariables.ogAppdata.omProjectInfo.ProjectPath, clsGlobalVariables.ogAppdata.omProjectInfo.ProjectName + clsGlobalVariables.PROJ_FILE_EXTENSION)));
 
-                if ((fa & System.IO.FileAttributes.ReadOnly) > 0)
+                if ((enmFileAttributes & System.IO.FileAttributes.ReadOnly) > 0)
                 {
                     // cannot modify                     
                     EnableAllDriverControls(false);
@@ -346,7 +346,7 @@ namespace ProjGateway
 
 
             //Restore the save flag
-            clsGlobalVariables.blnSaveFlage = blntemp;
+            clsGlobalVariables.blnSaveFlage = blnSaveFlage;
         }
 
 
@@ -474,19 +474,19 @@ namespace ProjGateway
                {
                     lblDownload.Text = "Downloading Firmware -";
                     objDwn = new clsDownloadOpration(this);
-                    List<byte> temp = new List<byte>();
-                    temp.AddRange(clsGlobalVariables.ogAppdata.omMPBlockGroup.GetData());
+                    List<byte> lsMappingData = new List<byte>();
+                    lsMappingData.AddRange(clsGlobalVariables.ogAppdata.omMPBlockGroup.GetData());
 
                     if (clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omDrv1GParameters.btmDrv1BckGndComm == (UInt16)1)
                     {
-                        temp.AddRange(clsGlobalVariables.ogAppdata.omD1BPDBlockGroup.GetData());
+                        lsMappingData.AddRange(clsGlobalVariables.ogAppdata.omD1BPDBlockGroup.GetData());
                     }
                     if (clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omDrv2GParameters.btmDrv2BckGndComm == (UInt16)1)
                     {
-                        temp.AddRange(clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.GetData());
+                        lsMappingData.AddRange(clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.GetData());
                     }
 
-                    if (objDwn.DownloadMapping(temp, "01", (bool)(rbtGlobal.Checked)) == false)
+                    if (objDwn.DownloadMapping(lsMappingData, "01", (bool)(rbtGlobal.Checked)) == false)
                     {
                         objDwn = null;
                         EnableControls(true);
