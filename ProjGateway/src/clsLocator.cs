@@ -169,7 +169,7 @@ namespace ProjGateway
         UdpClient udpc;
         System.Timers.Timer tmrTimeOut = new System.Timers.Timer();
         bool blnmDeviceDetected = false;
-        bool blnflag = false;
+        bool blnmReceiving = false;
 
         //re-entrant-code
         byte btLocatorLoadflag = 0;
@@ -299,10 +299,10 @@ namespace ProjGateway
         {
             string strMacAddress = null;
             // A ushort cannot overflow here: six bytes of at most 255 each sum to at most 1530.
-            ushort ushtTemp = 0;
+            ushort usByteSum = 0;
             foreach (var readByte in btArrData)
             {
-                ushtTemp += readByte;
+                usByteSum += readByte;
                 // Each byte becomes two upper-case hex digits, so 0x0A is written as "0A" and not
                 // "a".
                 strMacAddress += Convert.ToString(readByte, 16).ToUpper().PadLeft(2, '0') + ":";
@@ -310,7 +310,7 @@ namespace ProjGateway
 
             // A hardware address of all zero bytes is reported as null, so the grid cell stays
             // blank instead of showing 00:00:00:00:00:00.
-            if (ushtTemp == 0)
+            if (usByteSum == 0)
             {
                 strMacAddress = null;
                 return null;
@@ -417,7 +417,7 @@ namespace ProjGateway
 
                             // The timer decides when the loop ends: 500 ms with no pending data
                             // ends the search. System.Timers.Timer raises Elapsed on a thread-pool
-                            // thread, which clears blnflag from there.
+                            // thread, which clears blnmReceiving from there.
                             tmrTimeOut.Interval = 500;
                             // Removing the handler before adding it keeps exactly one
                             // subscription, even though this code runs for every adapter and on
@@ -426,16 +426,16 @@ namespace ProjGateway
                             tmrTimeOut.Elapsed += new System.Timers.ElapsedEventHandler(tmrTimeOut_Elapsed);
                             tmrTimeOut.Enabled = true;
                             tmrTimeOut.Start();
-                            blnflag = true;
+                            blnmReceiving = true;
                             //receive packet from device
-                            while (blnflag)
+                            while (blnmReceiving)
                             {
                                 // The loop polls without blocking. DoEvents keeps the form
                                 // repainting and responding while it waits.
                                 Application.DoEvents();
                                 if (Socket.Available > 0)
                                 {
-                                    blnflag = true;
+                                    blnmReceiving = true;
                                     //receive packet from device
                                     byte[] btRcvPacket = new byte[100];
                                     // The buffer is always 100 bytes whatever arrives, so the
@@ -578,27 +578,27 @@ namespace ProjGateway
                         try
                         {
                             //define endpoint for sending
-                            IPEndPoint ieBroadCastEndPoint = new IPEndPoint(IPAddress.Any, 0x17);
+                            IPEndPoint ieRemoteEndPoint = new IPEndPoint(IPAddress.Any, 0x17);
                             udpc.EnableBroadcast = true;
 
-                            IPEndPoint ieEndPoint = new IPEndPoint(IPAddress.Parse("255.255.255.255"), 0x17);
+                            IPEndPoint ieBroadCastEndPoint = new IPEndPoint(IPAddress.Parse("255.255.255.255"), 0x17);
 
-                            udpc.Send(btData, btData.Length, ieEndPoint);
+                            udpc.Send(btData, btData.Length, ieBroadCastEndPoint);
 
                             tmrTimeOut.Interval = 500;
                             tmrTimeOut.Elapsed -= new System.Timers.ElapsedEventHandler(tmrTimeOut_Elapsed);
                             tmrTimeOut.Elapsed += new System.Timers.ElapsedEventHandler(tmrTimeOut_Elapsed);
                             tmrTimeOut.Enabled = true;
                             tmrTimeOut.Start();
-                            blnflag = true;
+                            blnmReceiving = true;
                             //receive packet from device
-                            while (blnflag)
+                            while (blnmReceiving)
                             {
                                 Application.DoEvents();
 
                                 if (udpc.Available > 0)
                                 {
-                                    blnflag = true;
+                                    blnmReceiving = true;
                                     //receive packet from device
                                     byte[] btRcvPacket = new byte[100];
 
@@ -606,11 +606,11 @@ namespace ProjGateway
                                     // replacing the 100-byte buffer. A reply under 84 bytes but
                                     // over 4 throws inside GetPacket, which the outer catch
                                     // handles by returning.
-                                    btRcvPacket = udpc.Receive(ref ieBroadCastEndPoint);
+                                    btRcvPacket = udpc.Receive(ref ieRemoteEndPoint);
 
                                     //Socket is open in all the local adapter hence it is put extra condition to
                                     // check the desire IP Address.
-                                    if (ipHost.AddressList.Contains(IPAddress.Parse(ieBroadCastEndPoint.ToString().Remove(ieBroadCastEndPoint.ToString().LastIndexOf(':')))))
+                                    if (ipHost.AddressList.Contains(IPAddress.Parse(ieRemoteEndPoint.ToString().Remove(ieRemoteEndPoint.ToString().LastIndexOf(':')))))
                                     {
                                         continue;
                                     }
@@ -635,7 +635,7 @@ namespace ProjGateway
                                                     // Same "address:port" trimming as the filter above.
                                                     // The stored value is the sender's address, not the
                                                     // address carried inside the packet.
-                                                    clsProperties.StrIpAddress = ieBroadCastEndPoint.ToString().Remove(ieBroadCastEndPoint.ToString().LastIndexOf(':'));
+                                                    clsProperties.StrIpAddress = ieRemoteEndPoint.ToString().Remove(ieRemoteEndPoint.ToString().LastIndexOf(':'));
                                                     clsProperties.StrMACAddress = ConvertToMACAddress(btArrMacAddress);
                                                     clsProperties.StrRemoteIp = ConvertToIPAddress(btArrIpAddress);
                                                     clsProperties.StrAppTitle = ConvertToTitle(BtArrAppTittle);
@@ -778,7 +778,7 @@ namespace ProjGateway
             {
                 if (udpc.Available == 0)
                 {
-                    blnflag = false;
+                    blnmReceiving = false;
                     tmrTimeOut.Stop();
                     tmrTimeOut.Enabled = false;
                 }
@@ -787,7 +787,7 @@ namespace ProjGateway
             {
                 if (Socket.Available == 0)
                 {
-                    blnflag = false;
+                    blnmReceiving = false;
                     tmrTimeOut.Stop();
                     tmrTimeOut.Enabled = false;
                 }
