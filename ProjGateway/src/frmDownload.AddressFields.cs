@@ -21,8 +21,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtIP234Add_TextChanged(object sender, System.EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
             // This pattern accepts 0 to 255 for a middle IP octet or a subnet field, including
             // forms such as "00", "000" and "05". Text that fails it is clamped, not rejected.
             if (!System.Text.RegularExpressions.Regex.IsMatch(((TextBox)sender).Text.Trim(), @"^(25[0-5]|2[0-4][0-9]|[0-1]{1}[0-9]{2}|[1-9]{1}[0-9]{1}|[1-9]|0|00|000|\d{1,2}25[0-5]|0[0-9])$"))
@@ -341,8 +341,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtIPAdd4_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
             // The pattern accepts 0 to 254 for the last IP octet, so the 255 broadcast value fails
             // it.
             if (!System.Text.RegularExpressions.Regex.IsMatch(((TextBox)sender).Text.Trim(), @"^(?:254|2[0-4][0-9]|2[0-5][0-4]|[01]?[0-9][0-9]?)$"))
@@ -437,8 +437,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtSubnetMask1_TextChanged(object sender, System.EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
             // The pattern accepts 0 to 255 for the first subnet field.
             if (!System.Text.RegularExpressions.Regex.IsMatch(((TextBox)sender).Text.Trim(), @"^(?:255|2[0-4][0-9]|2[0-5][0-5]|[01]?[0-9][0-9]?)$"))
             {
@@ -521,8 +521,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtTimeout_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
         }
 
         /// <summary>
@@ -533,8 +533,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtDelay_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
         }
 
         /// <summary>
@@ -545,8 +545,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtRetryCount_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
         }
 
         /// <summary>
@@ -557,8 +557,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtSlaveID_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
         }
 
         /// <summary>
@@ -569,8 +569,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtMaxNode_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
         }
 
         /// <summary>

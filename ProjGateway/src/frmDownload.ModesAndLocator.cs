@@ -460,8 +460,8 @@ namespace ProjGateway
         /// <returns>None</returns>								
         private void txtIPAdd1_TextChanged(object sender, EventArgs e)
         {
-                ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-                ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+                ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+                ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
 
                 if (((TextBox)sender).Text != "" && !System.Text.RegularExpressions.Regex.IsMatch(((TextBox)sender).Text.Trim(), "^(?:22[0-3]|2[01][0-9]|[01]?[0-9][0-9]?)$"))
                 {
@@ -683,13 +683,13 @@ namespace ProjGateway
 
         private void txtPort_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
         }
 
         private void txtModuleName_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text);
         }
 
         /// <summary>

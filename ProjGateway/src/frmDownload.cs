@@ -444,7 +444,7 @@ namespace ProjGateway
                     // Product index 0 downloads firmware with code "01" and then goes on to the
                     // mapping and settings steps. Any other product uses "00", stops after the
                     // firmware and does not download mappings or settings.
-                    if (objDwn.DownloadFirmware("01", (bool)(rbtGlobal.Checked)) == false)
+                    if (objDwn.DownloadFirmware("01", rbtGlobal.Checked) == false)
                     {
                         objDwn = null;
                         EnableControls(true);
@@ -456,7 +456,7 @@ namespace ProjGateway
                     // A non-zero product index ends here: controls are re-enabled, success is
                     // reported and the locator grid is refreshed. The mapping and settings steps
                     // below are skipped.
-                    if (objDwn.DownloadFirmware("00", (bool)(rbtGlobal.Checked)) == false)
+                    if (objDwn.DownloadFirmware("00", rbtGlobal.Checked) == false)
                     {
                         objDwn = null;
                         EnableControls(true);
@@ -486,7 +486,7 @@ namespace ProjGateway
                         lsMappingData.AddRange(clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.GetData());
                     }
 
-                    if (objDwn.DownloadMapping(lsMappingData, "01", (bool)(rbtGlobal.Checked)) == false)
+                    if (objDwn.DownloadMapping(lsMappingData, "01", rbtGlobal.Checked) == false)
                     {
                         objDwn = null;
                         EnableControls(true);
@@ -499,7 +499,7 @@ namespace ProjGateway
                 // without running the later steps.
                 lblDownload.Text = "Downloading Firmware -";
                 objDwn = new clsDownloadOpration(this);
-                if (objDwn.DownloadSettings("00", (bool)(rbtGlobal.Checked)) == false)
+                if (objDwn.DownloadSettings("00", rbtGlobal.Checked) == false)
                 {
                     objDwn = null;
                     EnableControls(true);
@@ -518,20 +518,20 @@ namespace ProjGateway
 
         private void txtMacAddChar_TextChanged(object sender, EventArgs e)
         {
-            ((System.Windows.Forms.TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((System.Windows.Forms.TextBox)sender).Text.ToString().Trim());
+            ((System.Windows.Forms.TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((System.Windows.Forms.TextBox)sender).Text.Trim());
             // An emptied MAC box moves focus back to the previous box, except for the first one.
             // Two hex characters fill a box and move focus forward.
             if (((System.Windows.Forms.TextBox)sender).Text.Length == 0)
             {
                 if (((TextBox)sender).Name != "txtMacAddChar1")
                 {
-                    this.pnlMACIP.SelectNextControl((Control)((System.Windows.Forms.TextBox)sender), false, true, true, true);
+                    this.pnlMACIP.SelectNextControl((Control)sender, false, true, true, true);
                 }
             }
             if (((System.Windows.Forms.TextBox)sender).Text.Length == 2)
             {
                 //Finding next control and getting focus
-                this.pnlMACIP.SelectNextControl((Control)((System.Windows.Forms.TextBox)sender), true, true, true, true);
+                this.pnlMACIP.SelectNextControl((Control)sender, true, true, true, true);
             }
         }
         private void txtMacAddChar_KeyPress(object sender, KeyPressEventArgs e)
@@ -550,7 +550,7 @@ namespace ProjGateway
                 {
                     if (e.KeyChar == 8)
                     {
-                        this.pnlMACIP.SelectNextControl((Control)((System.Windows.Forms.TextBox)sender), false, true, true, true);
+                        this.pnlMACIP.SelectNextControl((Control)sender, false, true, true, true);
                     }
                 }
             }
