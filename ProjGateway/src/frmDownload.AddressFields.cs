@@ -107,15 +107,15 @@ namespace ProjGateway
             }
             // IP mode 0 enables the address fields, and modes 1 and 2 both disable them. Any other
             // index leaves them as they are.
-            if (cboIpMode.SelectedIndex == 0)
+            if (cboIpMode.SelectedIndex == STATIC_IP)
             {
                 EnableControlAccordingToMode(true);
             }
-            else if (cboIpMode.SelectedIndex == 1)
+            else if (cboIpMode.SelectedIndex == DSCP_AUTO_IP)
             {
                 EnableControlAccordingToMode(false);
             }
-            else if (cboIpMode.SelectedIndex == 2)
+            else if (cboIpMode.SelectedIndex == AUTO_IP)
             {
                 EnableControlAccordingToMode(false);
 
@@ -170,7 +170,7 @@ namespace ProjGateway
             lblpDriverName2.Text = clsGlobalVariables.ogAppdata.omProtocolInfo.Driver2Name;
             Driver2SetData();
             /// To Save module name on file
-            clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName = new byte[40];
+            clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName = new byte[clsAllConfigParameters.MOD_NAME_LEN];
             // The name is stored without its leading and trailing spaces, so "  ab" is stored
             // as "ab".
             for (wIndex = 0; wIndex <= txtModuleName.Text.Trim().Length - 1; wIndex++)
@@ -192,7 +192,7 @@ namespace ProjGateway
                     // The web password is stored without its leading and trailing spaces in a fixed
                     // 10-byte buffer with zero padding. More than 10 characters makes the indexing
                     // throw.
-                    clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword = new byte[10];
+                    clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword = new byte[clsAllConfigParameters.PASSWORD_LEN];
                     for (wIndex = 0; wIndex <= txtNewPassword.Text.Trim().Length - 1; wIndex++)
                     {
                         clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword[wIndex] = Convert.ToByte(txtNewPassword.Text.Trim()[wIndex]);
@@ -281,7 +281,7 @@ namespace ProjGateway
                 // The defaults are written to the settings file before the controls are refilled,
                 // so the file and the screen hold the same values even if a later step returns
                 // early.
-                clsFileOperation.MakeBinaryFile(clsGlobalVariables.ogAppdata.omAllConfigParameters.GetBinaryData(), clsGlobalVariables.strgSettingsFile, 256u);
+                clsFileOperation.MakeBinaryFile(clsGlobalVariables.ogAppdata.omAllConfigParameters.GetBinaryData(), clsGlobalVariables.strgSettingsFile, clsGlobalVariables.SETTING_FILE_SIZE);
                 ///For module name
                 txtModuleName.Text = "";
                 for (wIndex = 0; wIndex <= clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName.Length - 1; wIndex++)

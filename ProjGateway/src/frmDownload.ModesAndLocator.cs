@@ -36,7 +36,7 @@ namespace ProjGateway
             // Outside slave and server driver modes, the remote IP is required as well as the
             // local IP, mask and gateway. In slave or server mode only the local three are
             // required.
-            if (cboIpMode.SelectedIndex == 0 && !(clsGlobalVariables.ogAppdata.omProtocolInfo.Driver2ProtocolMode == clsGlobalVariables.strgSlaveProtocolMode || clsGlobalVariables.ogAppdata.omProtocolInfo.Driver2ProtocolMode == clsGlobalVariables.strgServerProtocolMode))
+            if (cboIpMode.SelectedIndex == STATIC_IP && !(clsGlobalVariables.ogAppdata.omProtocolInfo.Driver2ProtocolMode == clsGlobalVariables.strgSlaveProtocolMode || clsGlobalVariables.ogAppdata.omProtocolInfo.Driver2ProtocolMode == clsGlobalVariables.strgServerProtocolMode))
             {
                 if ((txtIPAdd1.Text == "") || (txtIPAdd2.Text == "") || (txtIPAdd3.Text == "") || (txtIPAdd4.Text == ""))
                 {
@@ -61,7 +61,7 @@ namespace ProjGateway
             }
             else
             {
-                if (cboIpMode.SelectedIndex == 0)
+                if (cboIpMode.SelectedIndex == STATIC_IP)
                 {
                     if ((txtIPAdd1.Text == "") || (txtIPAdd2.Text == "") || (txtIPAdd3.Text == "") || (txtIPAdd4.Text == ""))
                     {
@@ -85,7 +85,7 @@ namespace ProjGateway
             // through Convert.ToInt32 first, so leading zeros do not matter: "010" and "10" give
             // the same text. The octets are joined with dots, so 1.23.x and 12.3.x differ. A
             // non-numeric field throws here.
-            if (cboIpMode.SelectedIndex == 0)
+            if (cboIpMode.SelectedIndex == STATIC_IP)
             {
                 string sIp = "";
                 string sRIp = "";

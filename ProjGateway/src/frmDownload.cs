@@ -477,11 +477,11 @@ namespace ProjGateway
                     List<byte> lsMappingData = new List<byte>();
                     lsMappingData.AddRange(clsGlobalVariables.ogAppdata.omMPBlockGroup.GetData());
 
-                    if (clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omDrv1GParameters.btmDrv1BckGndComm == (UInt16)1)
+                    if (clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omDrv1GParameters.btmDrv1BckGndComm == (byte)clsGlobalVariables.enmBckBlkEnbDsb.BckBlk_ENABLE)
                     {
                         lsMappingData.AddRange(clsGlobalVariables.ogAppdata.omD1BPDBlockGroup.GetData());
                     }
-                    if (clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omDrv2GParameters.btmDrv2BckGndComm == (UInt16)1)
+                    if (clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omDrv2GParameters.btmDrv2BckGndComm == (byte)clsGlobalVariables.enmBckBlkEnbDsb.BckBlk_ENABLE)
                     {
                         lsMappingData.AddRange(clsGlobalVariables.ogAppdata.omD2BPDBlockGroup.GetData());
                     }
