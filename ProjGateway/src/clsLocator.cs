@@ -460,9 +460,9 @@ namespace ProjGateway
                                         {
                                             //validate locator packet
                                             //Check the package beginning
-                                            if (btTagStatus == 0xFF && 
-                                                btCMDDiscoverTarget == 0x7B &&
-                                                btPacketLength == 0x54)
+                                            if (btTagStatus == BTTAGSTATUS && 
+                                                btCMDDiscoverTarget == BTCMDDISCOVERTARGET &&
+                                                btPacketLength == BTPACKETLENGTH)
                                             {
 
                                                 try
@@ -622,9 +622,9 @@ namespace ProjGateway
                                         if (GetPacket(btRcvPacket) == true)
                                         {
                                             //validate locator packet
-                                            if (btTagStatus == 0xFF && 
-                                                btCMDDiscoverTarget == 0x7B &&
-                                                btPacketLength == 0x54)
+                                            if (btTagStatus == BTTAGSTATUS && 
+                                                btCMDDiscoverTarget == BTCMDDISCOVERTARGET &&
+                                                btPacketLength == BTPACKETLENGTH)
                                             {
                                                 try
                                                 {
