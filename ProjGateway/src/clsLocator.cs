@@ -349,10 +349,10 @@ namespace ProjGateway
             // shows an empty cell.
             switch (btStatus)
             {
-                case 0:
+                case (byte)enmFrimwareStatus.FIRMWARE_ENABLED:
                     strStatus = strArrFirmwareDownloadStatus[0];
                     break;
-                case 1:
+                case (byte)enmFrimwareStatus.FIRMWARE_DISABLED:
                     strStatus = strArrFirmwareDownloadStatus[1];
                     break;
             }
