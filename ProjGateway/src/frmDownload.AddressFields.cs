@@ -21,8 +21,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtIP234Add_TextChanged(object sender, System.EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
             // This pattern accepts 0 to 255 for a middle IP octet or a subnet field, including
             // forms such as "00", "000" and "05". Text that fails it is clamped, not rejected.
             if (!System.Text.RegularExpressions.Regex.IsMatch(((TextBox)sender).Text.Trim(), @"^(25[0-5]|2[0-4][0-9]|[0-1]{1}[0-9]{2}|[1-9]{1}[0-9]{1}|[1-9]|0|00|000|\d{1,2}25[0-5]|0[0-9])$"))
@@ -107,15 +107,15 @@ namespace ProjGateway
             }
             // IP mode 0 enables the address fields, and modes 1 and 2 both disable them. Any other
             // index leaves them as they are.
-            if (cboIpMode.SelectedIndex == 0)
+            if (cboIpMode.SelectedIndex == STATIC_IP)
             {
                 EnableControlAccordingToMode(true);
             }
-            else if (cboIpMode.SelectedIndex == 1)
+            else if (cboIpMode.SelectedIndex == DSCP_AUTO_IP)
             {
                 EnableControlAccordingToMode(false);
             }
-            else if (cboIpMode.SelectedIndex == 2)
+            else if (cboIpMode.SelectedIndex == AUTO_IP)
             {
                 EnableControlAccordingToMode(false);
 
@@ -170,7 +170,7 @@ namespace ProjGateway
             lblpDriverName2.Text = clsGlobalVariables.ogAppdata.omProtocolInfo.Driver2Name;
             Driver2SetData();
             /// To Save module name on file
-            clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName = new byte[40];
+            clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName = new byte[clsAllConfigParameters.MOD_NAME_LEN];
             // The name is stored without its leading and trailing spaces, so "  ab" is stored
             // as "ab".
             for (wIndex = 0; wIndex <= txtModuleName.Text.Trim().Length - 1; wIndex++)
@@ -192,7 +192,7 @@ namespace ProjGateway
                     // The web password is stored without its leading and trailing spaces in a fixed
                     // 10-byte buffer with zero padding. More than 10 characters makes the indexing
                     // throw.
-                    clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword = new byte[10];
+                    clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword = new byte[clsAllConfigParameters.PASSWORD_LEN];
                     for (wIndex = 0; wIndex <= txtNewPassword.Text.Trim().Length - 1; wIndex++)
                     {
                         clsGlobalVariables.ogAppdata.omAllConfigParameters.omConfigParameters.omFWGenSettings.btmWebPassword[wIndex] = Convert.ToByte(txtNewPassword.Text.Trim()[wIndex]);
@@ -281,7 +281,7 @@ namespace ProjGateway
                 // The defaults are written to the settings file before the controls are refilled,
                 // so the file and the screen hold the same values even if a later step returns
                 // early.
-                clsFileOperation.MakeBinaryFile(clsGlobalVariables.ogAppdata.omAllConfigParameters.GetBinaryData(), clsGlobalVariables.strgSettingsFile, 256u);
+                clsFileOperation.MakeBinaryFile(clsGlobalVariables.ogAppdata.omAllConfigParameters.GetBinaryData(), clsGlobalVariables.strgSettingsFile, clsGlobalVariables.SETTING_FILE_SIZE);
                 ///For module name
                 txtModuleName.Text = "";
                 for (wIndex = 0; wIndex <= clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName.Length - 1; wIndex++)
@@ -341,8 +341,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtIPAdd4_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
             // The pattern accepts 0 to 254 for the last IP octet, so the 255 broadcast value fails
             // it.
             if (!System.Text.RegularExpressions.Regex.IsMatch(((TextBox)sender).Text.Trim(), @"^(?:254|2[0-4][0-9]|2[0-5][0-4]|[01]?[0-9][0-9]?)$"))
@@ -437,8 +437,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtSubnetMask1_TextChanged(object sender, System.EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
             // The pattern accepts 0 to 255 for the first subnet field.
             if (!System.Text.RegularExpressions.Regex.IsMatch(((TextBox)sender).Text.Trim(), @"^(?:255|2[0-4][0-9]|2[0-5][0-5]|[01]?[0-9][0-9]?)$"))
             {
@@ -521,8 +521,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtTimeout_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
         }
 
         /// <summary>
@@ -533,8 +533,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtDelay_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
         }
 
         /// <summary>
@@ -545,8 +545,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtRetryCount_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
         }
 
         /// <summary>
@@ -557,8 +557,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtSlaveID_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
         }
 
         /// <summary>
@@ -569,8 +569,8 @@ namespace ProjGateway
         /// <returns>returns nothing</returns>
         private void txtMaxNode_TextChanged(object sender, EventArgs e)
         {
-            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.ToString().Trim());
-            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.ToString().Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.UnicodeValidation(((TextBox)sender).Text.Trim());
+            ((TextBox)sender).Text = clsGeneralFunction.allowNumberOnly(((TextBox)sender).Text.Trim());
         }
 
         /// <summary>
@@ -741,7 +741,7 @@ namespace ProjGateway
             // escaping. The controls filled so far keep their values.
             try
             {
-                int ComDetail;
+                int intSemicolonPos;
                 /// Fill port number
                 cboPort.Items.Clear();
                 cboPortValue.Items.Clear();
@@ -756,14 +756,14 @@ namespace ProjGateway
                     // the value to the hidden cboPortValue at the same index, so the two lists
                     // must stay the same length and order.
                     strTemp = UpdateLanguage.INIRead(clsGlobalVariables.strgDriver1INI, "Port", "Port" + Index, "");
-                    ComDetail = strTemp.IndexOf(";");
-                    string TempPortValue;
-                    TempPortValue = strTemp.Substring(0, ComDetail);
-                    cboPort.Items.Add(TempPortValue);
-                    strTemp = strTemp.Remove(0, ComDetail + 1);
-                    ComDetail = strTemp.IndexOf(";");
+                    intSemicolonPos = strTemp.IndexOf(";");
+                    string strPortName;
+                    strPortName = strTemp.Substring(0, intSemicolonPos);
+                    cboPort.Items.Add(strPortName);
+                    strTemp = strTemp.Remove(0, intSemicolonPos + 1);
+                    intSemicolonPos = strTemp.IndexOf(";");
                     // The second field must also end with ';', or Substring gets -1 and throws.
-                    strTemp = strTemp.Substring(0, ComDetail);
+                    strTemp = strTemp.Substring(0, intSemicolonPos);
                     cboPortValue.Items.Add(strTemp);
                 }
                 // Index 0 needs a count of at least 1. An empty list throws here.
@@ -800,16 +800,16 @@ namespace ProjGateway
                 for (byte Index = 1; Index <= Count; Index++)
                 {
                     strTemp = UpdateLanguage.INIRead(clsGlobalVariables.strgDriver1INI, "Parity", "Parity" + Index, "");
-                    ComDetail = strTemp.IndexOf(";");
-                    string TempPortValue;
-                    TempPortValue = strTemp.Substring(0, ComDetail);
+                    intSemicolonPos = strTemp.IndexOf(";");
+                    string strParityName;
+                    strParityName = strTemp.Substring(0, intSemicolonPos);
                     // Parity names are translated through the resource strings, while the raw
                     // values stay untranslated in cboParityValue.
-                    TempPortValue = ResrcF.GetString(TempPortValue);
-                    cboParity.Items.Add(TempPortValue);
-                    strTemp = strTemp.Remove(0, ComDetail + 1);
-                    ComDetail = strTemp.IndexOf(";");
-                    strTemp = strTemp.Substring(0, ComDetail);
+                    strParityName = ResrcF.GetString(strParityName);
+                    cboParity.Items.Add(strParityName);
+                    strTemp = strTemp.Remove(0, intSemicolonPos + 1);
+                    intSemicolonPos = strTemp.IndexOf(";");
+                    strTemp = strTemp.Substring(0, intSemicolonPos);
                     cboParityValue.Items.Add(strTemp);
                 }
                 cboParity.SelectedIndex = 0;
