@@ -83,7 +83,7 @@ namespace ProjGateway
 		public static string strgDriver1Name = null;
 		public static string strgDriver2Name = null;
 		public static byte btgBackgroundMode = 0;
-		public static bool btnmWithProtocol = true;
+		public static bool blngWithProtocol = true;
 		public static string strgSlvSrcHeaderName = null;
 		public static string strgMtrDstHeaderName = null;
 		public static string strgFirmwareCode = null;

@@ -206,7 +206,7 @@ namespace ProjGateway
             // goes to product selection. In transparent mode it goes to protocol selection.
             // Otherwise it goes to the background block window or the mapping window, depending on
             // background mode. Each window is created on first use.
-            if (clsGlobalVariables.btnmWithProtocol)
+            if (clsGlobalVariables.blngWithProtocol)
             {
                 if(clsGlobalVariables.btgTransparentMode != 1 )
                 {

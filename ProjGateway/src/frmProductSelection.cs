@@ -104,7 +104,7 @@ namespace ProjGateway
             if (clsGlobalVariables.ogAppdata.omProductInfo.ProductIndex == 0)
             {
                 clsGlobalVariables.strgFirmwareCode = UpdateLanguage.INIRead(clsGlobalVariables.strgConfigFile, "Firmware Code", "ITEM1", "");
-                clsGlobalVariables.btnmWithProtocol = true;
+                clsGlobalVariables.blngWithProtocol = true;
                 if (Program.frmMain.frmProtocolSelection == null)
                 {
                     Program.frmMain.frmProtocolSelection = new frmProtocolSelection();
@@ -116,7 +116,7 @@ namespace ProjGateway
             else if (clsGlobalVariables.ogAppdata.omProductInfo.ProductIndex == 1)
             {
                 clsGlobalVariables.strgFirmwareCode = UpdateLanguage.INIRead(clsGlobalVariables.strgConfigFile, "Firmware Code", "ITEM2", "");
-                clsGlobalVariables.btnmWithProtocol = false;
+                clsGlobalVariables.blngWithProtocol = false;
                 clsGlobalVariables.ogAppdata.omProtocolInfo.Driver1FilePath = "";
                 clsGlobalVariables.ogAppdata.omProtocolInfo.Driver2FilePath = "";
                 if (Program.frmMain.frmDownload == null)
