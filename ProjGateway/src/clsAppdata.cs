@@ -21,7 +21,7 @@ namespace ProjGateway
 		/// <summary>
 		/// The second driver group is given the first driver's block size enum.
 		/// </summary>
-		public clsBPDBlockGroup omD2BPDBlockGroup = new clsBPDBlockGroup(clsMappings.MapBlockType.D2BackProcessDataBlock, clsMappings.MapBlockSize.D1BackProcessDataBlockSize);
+		public clsBPDBlockGroup omD2BPDBlockGroup = new clsBPDBlockGroup(clsMappings.MapBlockType.D2BackProcessDataBlock, clsMappings.MapBlockSize.D2BackProcessDataBlockSize);
 		public clsBOOTPProtocol omBootpProtocol = new clsBOOTPProtocol();
 	}
 }
