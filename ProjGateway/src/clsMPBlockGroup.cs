@@ -23,7 +23,7 @@ public class clsMPBlockGroup : clsBlockProperties
 
         btamBlockGroupHeader = new byte[] {0x55, 0xAA, 0x55};
         btmBlockType = (byte)btvMapBlockType;
-        btmBlockSize = 32;
+        btmBlockSize = (byte)clsMappings.MapBlockSize.MainProcessDataBlockSize;
     }
 
     public override byte btpBlockCount
