@@ -357,8 +357,8 @@ namespace ProjGateway
         internal int imSelectedColumIndex = -1;
 
         public string strmAddressField = "";
-        private int iMax_Bit_Count = 1960;
-        private int iMax_Word_Count = 120;
+        private int iMax_Bit_Count = COIL_MAX;
+        private int iMax_Word_Count = REGISTER_MAX;
         bool blnmStatus = false;
         private DataGridViewComboBoxColumn cboDriver1Combo = null;  
         private DataGridViewComboBoxColumn cboDriver2Combo = null;  
