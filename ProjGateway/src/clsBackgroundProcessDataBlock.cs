@@ -310,7 +310,7 @@ namespace ProjGateway
                 //block element block header
                 blmListData.Add((byte)clsProjFileHandaling.enmObjectType.MAPPING_INFO);
                 //block type field added in block data by C#.
-                blmListData.Add(Convert.ToByte(omBPDBlockGroup.btmBlockType));
+                blmListData.Add(omBPDBlockGroup.btmBlockType);
                 // block length field will be added in block data by C#
 
                 //driver name

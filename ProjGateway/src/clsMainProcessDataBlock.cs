@@ -296,7 +296,7 @@ namespace ProjGateway
                 //block element block header
                 blmListData.Add((byte)clsProjFileHandaling.enmObjectType.MAPPING_INFO);
                 //block type field
-                blmListData.Add(Convert.ToByte(omMPBlockGroup.btmBlockType));
+                blmListData.Add(omMPBlockGroup.btmBlockType);
 
                 //source driver name, port, slave id, address, formated address, address type, register index
                 blmListData.AddRange(clsConvert.DataToListBytes(strmSlaveSourceDriverName));
