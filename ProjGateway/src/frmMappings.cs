@@ -956,7 +956,7 @@ namespace ProjGateway
                         // Anything outside that range is replaced with MAX_MODBUS_IDS.
                         if (Convert.ToInt32(((TextBox)sender).Text) < clsBlockProperties.MIN_MODBUS_IDS | Convert.ToInt32(((TextBox)sender).Text) > clsBlockProperties.MAX_MODBUS_IDS)
                         {
-                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpSlaveSourceID = Convert.ToByte(clsBlockProperties.MAX_MODBUS_IDS);
+                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpSlaveSourceID = clsBlockProperties.MAX_MODBUS_IDS;
                             ((TextBox)sender).Text = clsBlockProperties.MAX_MODBUS_IDS.ToString();
                             return;
                         }
@@ -972,7 +972,7 @@ namespace ProjGateway
                     {
                         if (Convert.ToInt32(((TextBox)sender).Text) < clsBlockProperties.MIN_MODBUS_IDS | Convert.ToInt32(((TextBox)sender).Text) > clsBlockProperties.MAX_MODBUS_IDS)
                         {
-                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpMasterDestiID = Convert.ToByte(clsBlockProperties.MAX_MODBUS_IDS);
+                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpMasterDestiID = clsBlockProperties.MAX_MODBUS_IDS;
                             ((TextBox)sender).Text = clsBlockProperties.MAX_MODBUS_IDS.ToString();
                             return;
                         }
@@ -990,7 +990,7 @@ namespace ProjGateway
                         // Outside that range, the user is warned.
                         if (Convert.ToInt32(((TextBox)sender).Text) < clsBlockProperties.MIN_REPEAT_CYCLES | Convert.ToInt32(((TextBox)sender).Text) > clsBlockProperties.MAX_REPEAT_CYCLES)
                         {
-                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpRepeatCycles = Convert.ToByte(clsBlockProperties.MAX_REPEAT_CYCLES);
+                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpRepeatCycles = clsBlockProperties.MAX_REPEAT_CYCLES;
                             MessageBox.Show("Enter Repeat Cycle value between 1 to 99.", ResrcF.GetString("Lynx Gateway"));
                             ((TextBox)sender).Text = clsBlockProperties.MIN_REPEAT_CYCLES.ToString();
                         }
@@ -2150,7 +2150,7 @@ namespace ProjGateway
                     {
                         objBackgroundProcessDataBlock.btmDataType = 2;
                     }
-                    objBackgroundProcessDataBlock.uimNoOfWdsBits = (ushort)clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[byCnt].uipNoOfWdsBits;
+                    objBackgroundProcessDataBlock.uimNoOfWdsBits = clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[byCnt].uipNoOfWdsBits;
                     objBackgroundProcessDataBlock.btmSkipOnBlockFail = 0;
                     if (clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[byCnt].btmSlaveSourcePort == 1)
                     {
