@@ -328,19 +328,19 @@ namespace ProjGateway
                 lstrData = lmRegisterSettings[cboRegister.SelectedIndex].strmMax1.ToString();
                 if (lstrData != "????")
                 {
-                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin1.ToString() + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax1.ToString() + ")";
+                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin1 + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax1 + ")";
                 }
                 /*for range2*/
                 lstrData = lmRegisterSettings[cboRegister.SelectedIndex].strmMin2.ToString();
                 if (lstrData != "????")
                 {
-                    txtRange.Text = lstrData.ToString();
+                    txtRange.Text = lstrData;
                     lblAddressValue.Text = lmRegisterSettings[cboRegister.SelectedIndex].strmStartChar + lstrData;
                 }
                 lstrData = lmRegisterSettings[cboRegister.SelectedIndex].strmMax2.ToString();
                 if (lstrData != "????")
                 {
-                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin2.ToString() + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax2.ToString() + ")";
+                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin2 + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax2 + ")";
                 }
                 /*for range3*/
                 lstrData = lmRegisterSettings[cboRegister.SelectedIndex].strmMin3.ToString();
@@ -352,7 +352,7 @@ namespace ProjGateway
                 lstrData = lmRegisterSettings[cboRegister.SelectedIndex].strmMax3.ToString();
                 if (lstrData != "????")
                 {
-                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin3.ToString() + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax3.ToString() + ")";
+                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin3 + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax3 + ")";
                 }
             }
             catch (Exception lobjException)
@@ -450,8 +450,8 @@ namespace ProjGateway
         {
             // Assigning Text inside TextChanged raises the event again. This stops once the
             // cleaned text stops changing.
-            txtRange.Text = clsGeneralFunction.UnicodeValidation(txtRange.Text.ToString().Trim());
-            txtRange.Text = clsGeneralFunction.allowNumberOnly(txtRange.Text.ToString().Trim());
+            txtRange.Text = clsGeneralFunction.UnicodeValidation(txtRange.Text.Trim());
+            txtRange.Text = clsGeneralFunction.allowNumberOnly(txtRange.Text.Trim());
         }
         #endregion
 
