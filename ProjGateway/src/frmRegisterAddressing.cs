@@ -441,8 +441,7 @@ namespace ProjGateway
             // number part fits. Both the field and the sum go through Convert.ToUInt16, so a value
             // above 65535 throws OverflowException here, not when the address is saved.
             String lstrValue = (Convert.ToUInt16(Convert.ToUInt16(txtRange.Text) + lmRegisterSettings[cboRegister.SelectedIndex].imOffset)).ToString().PadLeft(10 - lstrLabel.Length, '0');
-            String lstrFormatedAddress = lstrLabel + lstrValue;
-            return lstrFormatedAddress;
+            return lstrLabel + lstrValue;
         }
 
         #region ValidatedAddress
