@@ -50,7 +50,7 @@ namespace ProjGateway
 
         private void frmRegisterAddressing_Load(object sender, EventArgs e)
         {
-            String strlINI = string.Empty;
+            String strlAddressField = string.Empty;
             //Slave column
             if (Program.frmMain.frmMappings.btmSlvSrcAddressIndex == Program.frmMain.frmMappings.imSelectedColumIndex)
             {
@@ -61,10 +61,10 @@ namespace ProjGateway
                     // if the INI lists the same register types in the same order as when it was
                     // saved.
                     cboRegister.SelectedIndex = clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[Program.frmMain.frmMappings.imSelectedRowIndex].btmSourceRegIndex;
-                    strlINI = Program.frmMain.frmMappings.strmAddressField;
+                    strlAddressField = Program.frmMain.frmMappings.strmAddressField;
                     // The stored address is split as one start character plus the number. This
                     // holds only while strmStartChar is a single character.
-                    txtRange.Text = strlINI.Substring(1);
+                    txtRange.Text = strlAddressField.Substring(1);
                     lblAddressValue.Text = Program.frmMain.frmMappings.strmAddressField;
                 }
             }//Else part for master column
@@ -74,8 +74,8 @@ namespace ProjGateway
                 if (Program.frmMain.frmMappings.strmAddressField != "")
                 {
                     cboRegister.SelectedIndex = clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[Program.frmMain.frmMappings.imSelectedRowIndex].btmDestinationRegIndex;
-                    strlINI = Program.frmMain.frmMappings.strmAddressField;
-                    txtRange.Text = strlINI.Substring(1);
+                    strlAddressField = Program.frmMain.frmMappings.strmAddressField;
+                    txtRange.Text = strlAddressField.Substring(1);
                     lblAddressValue.Text = Program.frmMain.frmMappings.strmAddressField;
                 }
             }
