@@ -1902,7 +1902,7 @@ namespace ProjGateway
         {
             long lnStartValueCurr = 0;
             long lnEndValueCurr = 0;
-            Byte btmCurrSlaveIndex = 0;
+            Byte btmCurrSlaveID = 0;
             if (btvCurrColIndex == btmSlvSrcAddressIndex)
             {
                 if (almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress != "")
@@ -1912,7 +1912,7 @@ namespace ProjGateway
                     // at 109.
                     lnStartValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress.Remove(0, 1));
                     lnEndValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress.Remove(0, 1)) + (almBlockCollection[btvCurrRowIndex].uipNoOfWdsBits - 1);
-                    btmCurrSlaveIndex = almBlockCollection[btvCurrRowIndex].btpSlaveSourceID;                    
+                    btmCurrSlaveID = almBlockCollection[btvCurrRowIndex].btpSlaveSourceID;                    
                 }
                 else
                 {
@@ -1925,7 +1925,7 @@ namespace ProjGateway
                 {
                     lnStartValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpMasterDestiAddress.Remove(0, 1));
                     lnEndValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpMasterDestiAddress.Remove(0, 1)) + (almBlockCollection[btvCurrRowIndex].uipNoOfWdsBits - 1);
-                    btmCurrSlaveIndex = almBlockCollection[btvCurrRowIndex].btpMasterDestiID;
+                    btmCurrSlaveID = almBlockCollection[btvCurrRowIndex].btpMasterDestiID;
                 }
                 else
                 {
@@ -1979,8 +1979,8 @@ namespace ProjGateway
                 long lnEndValueCurr = 0;
                 long lnStartValueNext = 0;
                 long lnEndValueNext = 0;
-                Byte btmCurrSlaveIndex = 0;
-                Byte btmNextSlaveIndex = 0;
+                Byte btmCurrSlaveID = 0;
+                Byte btmNextSlaveID = 0;
                 Byte btmStatus = 0;
                 Byte btmCurrPortNumber = 0;
                 Byte btmNextPortNumber = 0;
@@ -1992,7 +1992,7 @@ namespace ProjGateway
                         // instead drops the first character before parsing.
                         lnStartValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress);
                         lnEndValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress) + (almBlockCollection[btvCurrRowIndex].uipNoOfWdsBits - 1);
-                        btmCurrSlaveIndex = almBlockCollection[btvCurrRowIndex].btpSlaveSourceID;
+                        btmCurrSlaveID = almBlockCollection[btvCurrRowIndex].btpSlaveSourceID;
                         btmStatus = btmSlvSrcAddressIndex;
                         btmCurrPortNumber = almBlockCollection[btvCurrRowIndex].btmSlaveSourcePort;
                     }
@@ -2009,7 +2009,7 @@ namespace ProjGateway
                     {
                         lnStartValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpMasterDestiAddress);
                         lnEndValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpMasterDestiAddress) + (almBlockCollection[btvCurrRowIndex].uipNoOfWdsBits - 1);
-                        btmCurrSlaveIndex = almBlockCollection[btvCurrRowIndex].btpMasterDestiID;
+                        btmCurrSlaveID = almBlockCollection[btvCurrRowIndex].btpMasterDestiID;
                         btmStatus = btmMstDstAddressIndex;
                         btmCurrPortNumber = almBlockCollection[btvCurrRowIndex].btmMasterDestiPort;
                     }
@@ -2024,7 +2024,7 @@ namespace ProjGateway
                     {
                         lnStartValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpSlaveSourceAddress);
                         lnEndValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpSlaveSourceAddress) + (almBlockCollection[btvNextRowIndex].uipNoOfWdsBits - 1);
-                        btmNextSlaveIndex = almBlockCollection[btvNextRowIndex].btpSlaveSourceID;
+                        btmNextSlaveID = almBlockCollection[btvNextRowIndex].btpSlaveSourceID;
                         btmStatus = btmSlvSrcAddressIndex;
                         btmNextPortNumber = almBlockCollection[btvNextRowIndex].btmSlaveSourcePort;                        
                     }
@@ -2039,7 +2039,7 @@ namespace ProjGateway
                     {
                         lnStartValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpMasterDestiAddress);
                         lnEndValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpMasterDestiAddress) + (almBlockCollection[btvNextRowIndex].uipNoOfWdsBits - 1);
-                        btmNextSlaveIndex = almBlockCollection[btvNextRowIndex].btpMasterDestiID;
+                        btmNextSlaveID = almBlockCollection[btvNextRowIndex].btpMasterDestiID;
                         btmStatus = btmMstDstAddressIndex;
                         btmNextPortNumber = almBlockCollection[btvNextRowIndex].btmMasterDestiPort;                        
                     }
@@ -2050,7 +2050,7 @@ namespace ProjGateway
                 }
                 // Ranges only clash when both the device ID and the port match. Equal addresses on
                 // different IDs or ports are allowed.
-                if (btmCurrSlaveIndex == btmNextSlaveIndex & btmCurrPortNumber == btmNextPortNumber)
+                if (btmCurrSlaveID == btmNextSlaveID & btmCurrPortNumber == btmNextPortNumber)
                 {
                     // The current range overlaps when either of its ends falls inside the other
                     // range, or when it fully covers the other range. For example, 100 with a
