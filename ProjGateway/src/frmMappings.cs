@@ -2260,14 +2260,14 @@ namespace ProjGateway
                                         // start to the current last address. For example, 100 with a
                                         // count of 10 and 105 with a count of 10 overlap by 5, so the
                                         // current row grows by 5 to 15.
-                                        UInt16 lnOverlapDensityRemove = Convert.ToUInt16(Math.Abs(lCurrentRowLastAddress - lNextRowAddress) + 1);
+                                        UInt16 ushOverlapDensityRemove = Convert.ToUInt16(Math.Abs(lCurrentRowLastAddress - lNextRowAddress) + 1);
 
                                         // If the merged row would pass the cap, both rows are left
                                         // as they are.
-                                        if ((ushCurrentRowDensity + ushNextRowDensity - lnOverlapDensityRemove) <= ushRegisterMax)
+                                        if ((ushCurrentRowDensity + ushNextRowDensity - ushOverlapDensityRemove) <= ushRegisterMax)
                                         {
-                                            UInt16 lnOverlapDensityAdd = Convert.ToUInt16(almBPDBlockCollection[byteIndex + 1].uimNoOfWdsBits - lnOverlapDensityRemove);
-                                            almBPDBlockCollection[byteIndex].uimNoOfWdsBits = Convert.ToUInt16(almBPDBlockCollection[byteIndex].uimNoOfWdsBits + lnOverlapDensityAdd);
+                                            UInt16 ushOverlapDensityAdd = Convert.ToUInt16(almBPDBlockCollection[byteIndex + 1].uimNoOfWdsBits - ushOverlapDensityRemove);
+                                            almBPDBlockCollection[byteIndex].uimNoOfWdsBits = Convert.ToUInt16(almBPDBlockCollection[byteIndex].uimNoOfWdsBits + ushOverlapDensityAdd);
                                             almBPDBlockCollection.RemoveAt(byteIndex + 1);
                                             byteIndex--;
                                         }
