@@ -394,7 +394,7 @@ namespace ProjGateway
             blmListData.AddRange(clsConvert.DataToListBytes(usmDataMemoryOffset));
 
             //to add byte for bits to full word
-            for (int btLoopIndex = blmListData.Count; btLoopIndex < Convert.ToInt16(omBPDBlockGroup.btmBlockSize); btLoopIndex++)
+            for (int intLoopIndex = blmListData.Count; intLoopIndex < Convert.ToInt16(omBPDBlockGroup.btmBlockSize); intLoopIndex++)
             {
                 // Zero-pads up to the group's block size; a row already longer is not cut.
                 blmListData.Add(0x00);

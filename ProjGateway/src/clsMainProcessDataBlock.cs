@@ -386,7 +386,7 @@ namespace ProjGateway
             blmListData.Add(btmRepeatCycles);
 
             //to add byte for bits to full block
-            for (int btLoopIndex = blmListData.Count; btLoopIndex < Convert.ToInt16(omMPBlockGroup.btmBlockSize); btLoopIndex++)
+            for (int intLoopIndex = blmListData.Count; intLoopIndex < Convert.ToInt16(omMPBlockGroup.btmBlockSize); intLoopIndex++)
             {
                 // Zero-pads up to the group's block size.
                 blmListData.Add(0x00);
