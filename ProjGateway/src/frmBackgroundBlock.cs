@@ -563,12 +563,12 @@ namespace ProjGateway
         {
             // This builds a Word/Bit combo column bound to btpDataType. SetBindings uses a
             // read-only text column for the data type instead.
-            DataGridViewComboBoxColumn dgTemp = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn cboDataTypeColumn = new DataGridViewComboBoxColumn();
             string[] strDataType = { ResrcF.GetString("Word"), ResrcF.GetString("Bit") };
-            dgTemp.DataSource = strDataType;
-            dgTemp.DataPropertyName = "btpDataType";
-            dgTemp.Name = ResrcF.GetString("Data Type");
-            return dgTemp;
+            cboDataTypeColumn.DataSource = strDataType;
+            cboDataTypeColumn.DataPropertyName = "btpDataType";
+            cboDataTypeColumn.Name = ResrcF.GetString("Data Type");
+            return cboDataTypeColumn;
         }
 
         /*----------------------------------------------------------------------------
@@ -579,15 +579,15 @@ namespace ProjGateway
         -----------------------------------------------------------------------------*/
         private DataGridViewComboBoxColumn CreateYesNoComboBox()
         {
-            DataGridViewComboBoxColumn dgTemp = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn cboYesNoColumn = new DataGridViewComboBoxColumn();
             // The list order is No, then Yes. The combo binds strpSkipOnBlockFail by its text, so
             // the stored string must equal one of these localized words. Otherwise DataError is
             // raised, and the empty handler hides it.
-            string[] strDataType = { ResrcF.GetString("No"), ResrcF.GetString("Yes") };
-            dgTemp.DataSource = strDataType;
-            dgTemp.DataPropertyName = "strpSkipOnBlockFail";
-            dgTemp.Name = ResrcF.GetString("Skip On Block Fail");
-            return dgTemp;
+            string[] strYesNo = { ResrcF.GetString("No"), ResrcF.GetString("Yes") };
+            cboYesNoColumn.DataSource = strYesNo;
+            cboYesNoColumn.DataPropertyName = "strpSkipOnBlockFail";
+            cboYesNoColumn.Name = ResrcF.GetString("Skip On Block Fail");
+            return cboYesNoColumn;
         }
 
         /*----------------------------------------------------------------------------
