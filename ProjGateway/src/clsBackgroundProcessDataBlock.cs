@@ -310,7 +310,7 @@ namespace ProjGateway
                 //block element block header
                 blmListData.Add((byte)clsProjFileHandaling.enmObjectType.MAPPING_INFO);
                 //block type field added in block data by C#.
-                blmListData.Add(Convert.ToByte(omBPDBlockGroup.btmBlockType));
+                blmListData.Add(omBPDBlockGroup.btmBlockType);
                 // block length field will be added in block data by C#
 
                 //driver name
@@ -394,7 +394,7 @@ namespace ProjGateway
             blmListData.AddRange(clsConvert.DataToListBytes(usmDataMemoryOffset));
 
             //to add byte for bits to full word
-            for (int btLoopIndex = blmListData.Count; btLoopIndex < Convert.ToInt16(omBPDBlockGroup.btmBlockSize); btLoopIndex++)
+            for (int intLoopIndex = blmListData.Count; intLoopIndex < Convert.ToInt16(omBPDBlockGroup.btmBlockSize); intLoopIndex++)
             {
                 // Zero-pads up to the group's block size; a row already longer is not cut.
                 blmListData.Add(0x00);

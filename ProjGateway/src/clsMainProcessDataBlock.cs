@@ -296,7 +296,7 @@ namespace ProjGateway
                 //block element block header
                 blmListData.Add((byte)clsProjFileHandaling.enmObjectType.MAPPING_INFO);
                 //block type field
-                blmListData.Add(Convert.ToByte(omMPBlockGroup.btmBlockType));
+                blmListData.Add(omMPBlockGroup.btmBlockType);
 
                 //source driver name, port, slave id, address, formated address, address type, register index
                 blmListData.AddRange(clsConvert.DataToListBytes(strmSlaveSourceDriverName));
@@ -386,7 +386,7 @@ namespace ProjGateway
             blmListData.Add(btmRepeatCycles);
 
             //to add byte for bits to full block
-            for (int btLoopIndex = blmListData.Count; btLoopIndex < Convert.ToInt16(omMPBlockGroup.btmBlockSize); btLoopIndex++)
+            for (int intLoopIndex = blmListData.Count; intLoopIndex < Convert.ToInt16(omMPBlockGroup.btmBlockSize); intLoopIndex++)
             {
                 // Zero-pads up to the group's block size.
                 blmListData.Add(0x00);

@@ -357,8 +357,8 @@ namespace ProjGateway
         internal int imSelectedColumIndex = -1;
 
         public string strmAddressField = "";
-        private int iMax_Bit_Count = 1960;
-        private int iMax_Word_Count = 120;
+        private int iMax_Bit_Count = COIL_MAX;
+        private int iMax_Word_Count = REGISTER_MAX;
         bool blnmStatus = false;
         private DataGridViewComboBoxColumn cboDriver1Combo = null;  
         private DataGridViewComboBoxColumn cboDriver2Combo = null;  
@@ -956,7 +956,7 @@ namespace ProjGateway
                         // Anything outside that range is replaced with MAX_MODBUS_IDS.
                         if (Convert.ToInt32(((TextBox)sender).Text) < clsBlockProperties.MIN_MODBUS_IDS | Convert.ToInt32(((TextBox)sender).Text) > clsBlockProperties.MAX_MODBUS_IDS)
                         {
-                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpSlaveSourceID = Convert.ToByte(clsBlockProperties.MAX_MODBUS_IDS);
+                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpSlaveSourceID = clsBlockProperties.MAX_MODBUS_IDS;
                             ((TextBox)sender).Text = clsBlockProperties.MAX_MODBUS_IDS.ToString();
                             return;
                         }
@@ -972,7 +972,7 @@ namespace ProjGateway
                     {
                         if (Convert.ToInt32(((TextBox)sender).Text) < clsBlockProperties.MIN_MODBUS_IDS | Convert.ToInt32(((TextBox)sender).Text) > clsBlockProperties.MAX_MODBUS_IDS)
                         {
-                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpMasterDestiID = Convert.ToByte(clsBlockProperties.MAX_MODBUS_IDS);
+                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpMasterDestiID = clsBlockProperties.MAX_MODBUS_IDS;
                             ((TextBox)sender).Text = clsBlockProperties.MAX_MODBUS_IDS.ToString();
                             return;
                         }
@@ -990,7 +990,7 @@ namespace ProjGateway
                         // Outside that range, the user is warned.
                         if (Convert.ToInt32(((TextBox)sender).Text) < clsBlockProperties.MIN_REPEAT_CYCLES | Convert.ToInt32(((TextBox)sender).Text) > clsBlockProperties.MAX_REPEAT_CYCLES)
                         {
-                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpRepeatCycles = Convert.ToByte(clsBlockProperties.MAX_REPEAT_CYCLES);
+                            clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[imSelectedRowIndex].btpRepeatCycles = clsBlockProperties.MAX_REPEAT_CYCLES;
                             MessageBox.Show("Enter Repeat Cycle value between 1 to 99.", ResrcF.GetString("Lynx Gateway"));
                             ((TextBox)sender).Text = clsBlockProperties.MIN_REPEAT_CYCLES.ToString();
                         }
@@ -1902,7 +1902,7 @@ namespace ProjGateway
         {
             long lnStartValueCurr = 0;
             long lnEndValueCurr = 0;
-            Byte btmCurrSlaveIndex = 0;
+            Byte btmCurrSlaveID = 0;
             if (btvCurrColIndex == btmSlvSrcAddressIndex)
             {
                 if (almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress != "")
@@ -1912,7 +1912,7 @@ namespace ProjGateway
                     // at 109.
                     lnStartValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress.Remove(0, 1));
                     lnEndValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress.Remove(0, 1)) + (almBlockCollection[btvCurrRowIndex].uipNoOfWdsBits - 1);
-                    btmCurrSlaveIndex = almBlockCollection[btvCurrRowIndex].btpSlaveSourceID;                    
+                    btmCurrSlaveID = almBlockCollection[btvCurrRowIndex].btpSlaveSourceID;                    
                 }
                 else
                 {
@@ -1925,7 +1925,7 @@ namespace ProjGateway
                 {
                     lnStartValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpMasterDestiAddress.Remove(0, 1));
                     lnEndValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpMasterDestiAddress.Remove(0, 1)) + (almBlockCollection[btvCurrRowIndex].uipNoOfWdsBits - 1);
-                    btmCurrSlaveIndex = almBlockCollection[btvCurrRowIndex].btpMasterDestiID;
+                    btmCurrSlaveID = almBlockCollection[btvCurrRowIndex].btpMasterDestiID;
                 }
                 else
                 {
@@ -1979,8 +1979,8 @@ namespace ProjGateway
                 long lnEndValueCurr = 0;
                 long lnStartValueNext = 0;
                 long lnEndValueNext = 0;
-                Byte btmCurrSlaveIndex = 0;
-                Byte btmNextSlaveIndex = 0;
+                Byte btmCurrSlaveID = 0;
+                Byte btmNextSlaveID = 0;
                 Byte btmStatus = 0;
                 Byte btmCurrPortNumber = 0;
                 Byte btmNextPortNumber = 0;
@@ -1992,7 +1992,7 @@ namespace ProjGateway
                         // instead drops the first character before parsing.
                         lnStartValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress);
                         lnEndValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress) + (almBlockCollection[btvCurrRowIndex].uipNoOfWdsBits - 1);
-                        btmCurrSlaveIndex = almBlockCollection[btvCurrRowIndex].btpSlaveSourceID;
+                        btmCurrSlaveID = almBlockCollection[btvCurrRowIndex].btpSlaveSourceID;
                         btmStatus = btmSlvSrcAddressIndex;
                         btmCurrPortNumber = almBlockCollection[btvCurrRowIndex].btmSlaveSourcePort;
                     }
@@ -2009,7 +2009,7 @@ namespace ProjGateway
                     {
                         lnStartValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpMasterDestiAddress);
                         lnEndValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpMasterDestiAddress) + (almBlockCollection[btvCurrRowIndex].uipNoOfWdsBits - 1);
-                        btmCurrSlaveIndex = almBlockCollection[btvCurrRowIndex].btpMasterDestiID;
+                        btmCurrSlaveID = almBlockCollection[btvCurrRowIndex].btpMasterDestiID;
                         btmStatus = btmMstDstAddressIndex;
                         btmCurrPortNumber = almBlockCollection[btvCurrRowIndex].btmMasterDestiPort;
                     }
@@ -2024,7 +2024,7 @@ namespace ProjGateway
                     {
                         lnStartValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpSlaveSourceAddress);
                         lnEndValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpSlaveSourceAddress) + (almBlockCollection[btvNextRowIndex].uipNoOfWdsBits - 1);
-                        btmNextSlaveIndex = almBlockCollection[btvNextRowIndex].btpSlaveSourceID;
+                        btmNextSlaveID = almBlockCollection[btvNextRowIndex].btpSlaveSourceID;
                         btmStatus = btmSlvSrcAddressIndex;
                         btmNextPortNumber = almBlockCollection[btvNextRowIndex].btmSlaveSourcePort;                        
                     }
@@ -2039,7 +2039,7 @@ namespace ProjGateway
                     {
                         lnStartValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpMasterDestiAddress);
                         lnEndValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpMasterDestiAddress) + (almBlockCollection[btvNextRowIndex].uipNoOfWdsBits - 1);
-                        btmNextSlaveIndex = almBlockCollection[btvNextRowIndex].btpMasterDestiID;
+                        btmNextSlaveID = almBlockCollection[btvNextRowIndex].btpMasterDestiID;
                         btmStatus = btmMstDstAddressIndex;
                         btmNextPortNumber = almBlockCollection[btvNextRowIndex].btmMasterDestiPort;                        
                     }
@@ -2050,7 +2050,7 @@ namespace ProjGateway
                 }
                 // Ranges only clash when both the device ID and the port match. Equal addresses on
                 // different IDs or ports are allowed.
-                if (btmCurrSlaveIndex == btmNextSlaveIndex & btmCurrPortNumber == btmNextPortNumber)
+                if (btmCurrSlaveID == btmNextSlaveID & btmCurrPortNumber == btmNextPortNumber)
                 {
                     // The current range overlaps when either of its ends falls inside the other
                     // range, or when it fully covers the other range. For example, 100 with a
@@ -2150,7 +2150,7 @@ namespace ProjGateway
                     {
                         objBackgroundProcessDataBlock.btmDataType = 2;
                     }
-                    objBackgroundProcessDataBlock.uimNoOfWdsBits = (ushort)clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[byCnt].uipNoOfWdsBits;
+                    objBackgroundProcessDataBlock.uimNoOfWdsBits = clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[byCnt].uipNoOfWdsBits;
                     objBackgroundProcessDataBlock.btmSkipOnBlockFail = 0;
                     if (clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[byCnt].btmSlaveSourcePort == 1)
                     {
@@ -2260,14 +2260,14 @@ namespace ProjGateway
                                         // start to the current last address. For example, 100 with a
                                         // count of 10 and 105 with a count of 10 overlap by 5, so the
                                         // current row grows by 5 to 15.
-                                        UInt16 lnOverlapDensityRemove = Convert.ToUInt16(Math.Abs(lCurrentRowLastAddress - lNextRowAddress) + 1);
+                                        UInt16 ushOverlapDensityRemove = Convert.ToUInt16(Math.Abs(lCurrentRowLastAddress - lNextRowAddress) + 1);
 
                                         // If the merged row would pass the cap, both rows are left
                                         // as they are.
-                                        if ((ushCurrentRowDensity + ushNextRowDensity - lnOverlapDensityRemove) <= ushRegisterMax)
+                                        if ((ushCurrentRowDensity + ushNextRowDensity - ushOverlapDensityRemove) <= ushRegisterMax)
                                         {
-                                            UInt16 lnOverlapDensityAdd = Convert.ToUInt16(almBPDBlockCollection[byteIndex + 1].uimNoOfWdsBits - lnOverlapDensityRemove);
-                                            almBPDBlockCollection[byteIndex].uimNoOfWdsBits = Convert.ToUInt16(almBPDBlockCollection[byteIndex].uimNoOfWdsBits + lnOverlapDensityAdd);
+                                            UInt16 ushOverlapDensityAdd = Convert.ToUInt16(almBPDBlockCollection[byteIndex + 1].uimNoOfWdsBits - ushOverlapDensityRemove);
+                                            almBPDBlockCollection[byteIndex].uimNoOfWdsBits = Convert.ToUInt16(almBPDBlockCollection[byteIndex].uimNoOfWdsBits + ushOverlapDensityAdd);
                                             almBPDBlockCollection.RemoveAt(byteIndex + 1);
                                             byteIndex--;
                                         }

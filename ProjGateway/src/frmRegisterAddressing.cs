@@ -50,7 +50,7 @@ namespace ProjGateway
 
         private void frmRegisterAddressing_Load(object sender, EventArgs e)
         {
-            String strlINI = string.Empty;
+            String strlAddressField = string.Empty;
             //Slave column
             if (Program.frmMain.frmMappings.btmSlvSrcAddressIndex == Program.frmMain.frmMappings.imSelectedColumIndex)
             {
@@ -61,10 +61,10 @@ namespace ProjGateway
                     // if the INI lists the same register types in the same order as when it was
                     // saved.
                     cboRegister.SelectedIndex = clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[Program.frmMain.frmMappings.imSelectedRowIndex].btmSourceRegIndex;
-                    strlINI = Program.frmMain.frmMappings.strmAddressField;
+                    strlAddressField = Program.frmMain.frmMappings.strmAddressField;
                     // The stored address is split as one start character plus the number. This
                     // holds only while strmStartChar is a single character.
-                    txtRange.Text = strlINI.Substring(1);
+                    txtRange.Text = strlAddressField.Substring(1);
                     lblAddressValue.Text = Program.frmMain.frmMappings.strmAddressField;
                 }
             }//Else part for master column
@@ -74,8 +74,8 @@ namespace ProjGateway
                 if (Program.frmMain.frmMappings.strmAddressField != "")
                 {
                     cboRegister.SelectedIndex = clsGlobalVariables.ogAppdata.omMPBlockGroup.almBlockCollection[Program.frmMain.frmMappings.imSelectedRowIndex].btmDestinationRegIndex;
-                    strlINI = Program.frmMain.frmMappings.strmAddressField;
-                    txtRange.Text = strlINI.Substring(1);
+                    strlAddressField = Program.frmMain.frmMappings.strmAddressField;
+                    txtRange.Text = strlAddressField.Substring(1);
                     lblAddressValue.Text = Program.frmMain.frmMappings.strmAddressField;
                 }
             }
@@ -328,19 +328,19 @@ namespace ProjGateway
                 lstrData = lmRegisterSettings[cboRegister.SelectedIndex].strmMax1.ToString();
                 if (lstrData != "????")
                 {
-                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin1.ToString() + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax1.ToString() + ")";
+                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin1 + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax1 + ")";
                 }
                 /*for range2*/
                 lstrData = lmRegisterSettings[cboRegister.SelectedIndex].strmMin2.ToString();
                 if (lstrData != "????")
                 {
-                    txtRange.Text = lstrData.ToString();
+                    txtRange.Text = lstrData;
                     lblAddressValue.Text = lmRegisterSettings[cboRegister.SelectedIndex].strmStartChar + lstrData;
                 }
                 lstrData = lmRegisterSettings[cboRegister.SelectedIndex].strmMax2.ToString();
                 if (lstrData != "????")
                 {
-                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin2.ToString() + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax2.ToString() + ")";
+                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin2 + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax2 + ")";
                 }
                 /*for range3*/
                 lstrData = lmRegisterSettings[cboRegister.SelectedIndex].strmMin3.ToString();
@@ -352,7 +352,7 @@ namespace ProjGateway
                 lstrData = lmRegisterSettings[cboRegister.SelectedIndex].strmMax3.ToString();
                 if (lstrData != "????")
                 {
-                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin3.ToString() + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax3.ToString() + ")";
+                    lblMaxValue.Text = "(" + lmRegisterSettings[cboRegister.SelectedIndex].strmMin3 + "-" + lmRegisterSettings[cboRegister.SelectedIndex].strmMax3 + ")";
                 }
             }
             catch (Exception lobjException)
@@ -441,8 +441,7 @@ namespace ProjGateway
             // number part fits. Both the field and the sum go through Convert.ToUInt16, so a value
             // above 65535 throws OverflowException here, not when the address is saved.
             String lstrValue = (Convert.ToUInt16(Convert.ToUInt16(txtRange.Text) + lmRegisterSettings[cboRegister.SelectedIndex].imOffset)).ToString().PadLeft(10 - lstrLabel.Length, '0');
-            String lstrFormatedAddress = lstrLabel + lstrValue;
-            return lstrFormatedAddress;
+            return lstrLabel + lstrValue;
         }
 
         #region ValidatedAddress
@@ -450,8 +449,8 @@ namespace ProjGateway
         {
             // Assigning Text inside TextChanged raises the event again. This stops once the
             // cleaned text stops changing.
-            txtRange.Text = clsGeneralFunction.UnicodeValidation(txtRange.Text.ToString().Trim());
-            txtRange.Text = clsGeneralFunction.allowNumberOnly(txtRange.Text.ToString().Trim());
+            txtRange.Text = clsGeneralFunction.UnicodeValidation(txtRange.Text.Trim());
+            txtRange.Text = clsGeneralFunction.allowNumberOnly(txtRange.Text.Trim());
         }
         #endregion
 
