@@ -51,7 +51,7 @@ namespace ProjGateway
 
                             // This holds only the two-digit hex form of byte 15 of the current
                             // candidate.
-                            SoftVer = Convert.ToString(btArrFirmware[i + 15], 16).PadLeft(2, '0').ToString();
+                            SoftVer = Convert.ToString(btArrFirmware[i + 15], 16).PadLeft(2, '0');
 
                             // The firmware string is built as char(+17) "-" hex(+18) "-" hex(+15)
                             // "-" followed by chars +8 to +10. For example, 'A', 0x05, 0x1C and
@@ -81,7 +81,7 @@ namespace ProjGateway
             else
             {
                 //Check ValiD Driver1 File or Not
-                if (Convert.ToString(strmDriver1FileName) != "")
+                if (strmDriver1FileName != "")
                 {
                     if (File.Exists(strmDriver1FileName))
                     {
@@ -103,8 +103,8 @@ namespace ProjGateway
                                     // by chars +8 to +10. For example, 0x01, 0x02, 0x0A and "100"
                                     // give "01-02-0a-100".
                                     strm2Ver = Convert.ToString(btArrDriver1[i + 17], 16).PadLeft(2, '0') + "-";
-                                    strm2Ver = strm2Ver + Convert.ToString(btArrDriver1[i + 18], 16).ToString().PadLeft(2, '0') + "-";
-                                    strm2Ver = strm2Ver + Convert.ToString(btArrDriver1[i + 19], 16).ToString().PadLeft(2, '0') + "-" + strDvr1Ver;
+                                    strm2Ver = strm2Ver + Convert.ToString(btArrDriver1[i + 18], 16).PadLeft(2, '0') + "-";
+                                    strm2Ver = strm2Ver + Convert.ToString(btArrDriver1[i + 19], 16).PadLeft(2, '0') + "-" + strDvr1Ver;
 
                                     if (strmDriver1FileName.Contains(strm2Ver))
                                     {
@@ -126,7 +126,7 @@ namespace ProjGateway
                     return false;
                 }
 
-                if (Convert.ToString(strmDriver2FileName) != "")
+                if (strmDriver2FileName != "")
                 {
                     //Check Valid Driver2 FIle or Not
                     if (File.Exists(strmDriver2FileName))
@@ -192,19 +192,19 @@ namespace ProjGateway
                     // empty or non-hex entry makes Convert.ToInt32 throw, and the finally below
                     // closes the output file.
                     igFirJavaAddrss = Convert.ToInt32(strmAddress, 16);
-                    igFirEndAddrss = igFirJavaAddrss + (int)btArrFirmware.Length;
+                    igFirEndAddrss = igFirJavaAddrss + btArrFirmware.Length;
                     fs.Position = igFirJavaAddrss;
                     fs.Write(btArrFirmware, 0, btArrFirmware.Length);
 
                     string strmDvr1Add = null;
                     int igDvr1Addrss = 0;
                     int igDvr1EndAddrss = igFirEndAddrss;
-                    if (Convert.ToString(strmDriver1FileName) != "")
+                    if (strmDriver1FileName != "")
                     {
                         strmDvr1Add = UpdateLanuage.INIRead(clsGlobalVariables.strgConfigFile, "ADDRESS", "Driver1", "");
 
                         igDvr1Addrss = Convert.ToInt32(strmDvr1Add, 16);
-                        igDvr1EndAddrss = igDvr1Addrss + (int)btArrDriver1.Length;
+                        igDvr1EndAddrss = igDvr1Addrss + btArrDriver1.Length;
 
                         // Regions must appear in the order firmware, driver 1, driver 2, and must not
                         // overlap. When driver 1 is absent its end stays the firmware end, so driver 2
@@ -222,12 +222,12 @@ namespace ProjGateway
                     int igDvr2Addrss = 0;
                     int igDvr2EndAddrss = 0;
 
-                    if (Convert.ToString(strmDriver2FileName) != "")
+                    if (strmDriver2FileName != "")
                     {
                         strmDvr2Add = UpdateLanuage.INIRead(clsGlobalVariables.strgConfigFile, "ADDRESS", "Driver2", "");
 
                         igDvr2Addrss = Convert.ToInt32(strmDvr2Add, 16);
-                        igDvr2EndAddrss = igDvr2Addrss + (int)btArrDriver2.Length;
+                        igDvr2EndAddrss = igDvr2Addrss + btArrDriver2.Length;
                         if (igDvr1EndAddrss > igDvr2Addrss)
                         {
                             MessageBox.Show(ResrcF.GetString("msgFileExceed"), ResrcF.GetString("Lynx Gateway"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
