@@ -173,7 +173,7 @@ namespace ProjGateway
                 {
                     // Every byte of the image starts as 0xFF, and each file is then written over its
                     // region, so any gaps between regions stay 0xFF.
-                    for (ulong i = 0; i < 234494; i++)
+                    for (ulong i = 0; i < clsGlobalVariables.FW_FILE_SIZE; i++)
                     {
                         fs.WriteByte(0xFF);
                     }
@@ -236,7 +236,7 @@ namespace ProjGateway
 
                         // The driver 2 end address is checked against the image size, so no write
                         // runs past 234494.
-                        if (igDvr2EndAddrss > 234494)
+                        if (igDvr2EndAddrss > clsGlobalVariables.FW_FILE_SIZE)
                         {
                             MessageBox.Show(ResrcF.GetString("msgFileExceed"), ResrcF.GetString("Lynx Gateway"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return false;
