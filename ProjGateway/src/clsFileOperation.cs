@@ -245,18 +245,18 @@ namespace ProjGateway
                         fs.Write(btArrDriver2, 0, btArrDriver2.Length);
                     }
 
-                    byte byt = 0;
+                    byte btChecksum = 0;
                     // The stream is closed before the checksum so that CalculateChecksum reads the
                     // finished image. The checksum byte is then appended as the final byte of the
                     // file.
                     fs.Close(); //Close created file 
                     fs.Dispose();
 
-                    byt = clsGeneralFunction.CalculateChecksum(clsGlobalVariables.strgFirmwareFile);
+                    btChecksum = clsGeneralFunction.CalculateChecksum(clsGlobalVariables.strgFirmwareFile);
                     fs = new FileStream(clsGlobalVariables.strgFirmwareFile, FileMode.Open, FileAccess.ReadWrite);
                     long pos = fs.Length;
                     fs.Position = pos;
-                    fs.WriteByte(byt);
+                    fs.WriteByte(btChecksum);
 
                     fs.Close();
                     fs.Dispose();
@@ -278,19 +278,19 @@ namespace ProjGateway
         {
             //Open the stream and read it back.
             FileStream objFileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-            byte[] btArrTemp;
+            byte[] btArrFileData;
 
             try
             {
 
                 //Read a byte array from the file.  Length is the file length
                 int iBytes = (int)objFileStream.Length;
-                btArrTemp= new Byte[iBytes];
+                btArrFileData= new Byte[iBytes];
                 int iBytesRead;
                 int iNumBytes = 0;
                 // Read can return fewer bytes than asked for, so the loop keeps going until it has
                 // the whole length or Read returns 0.
-                while ((iBytesRead = objFileStream.Read(btArrTemp, iNumBytes, iBytes - iNumBytes)) > 0)
+                while ((iBytesRead = objFileStream.Read(btArrFileData, iNumBytes, iBytes - iNumBytes)) > 0)
                     iNumBytes += iBytesRead;
 
             }
@@ -299,7 +299,7 @@ namespace ProjGateway
                 objFileStream.Close();
                 objFileStream.Dispose();
             }
-            return btArrTemp;
+            return btArrFileData;
         }
         #endregion
 
