@@ -254,8 +254,7 @@ namespace ProjGateway
 
                     btChecksum = clsGeneralFunction.CalculateChecksum(clsGlobalVariables.strgFirmwareFile);
                     fs = new FileStream(clsGlobalVariables.strgFirmwareFile, FileMode.Open, FileAccess.ReadWrite);
-                    long pos = fs.Length;
-                    fs.Position = pos;
+                    fs.Position = fs.Length;
                     fs.WriteByte(btChecksum);
 
                     fs.Close();
