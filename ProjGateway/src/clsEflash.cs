@@ -216,7 +216,7 @@ namespace ProjGateway
         {
             // The reset key string is parsed as base 16 (MAC_LEN is 16), so "A5" gives 165; a
             // value above FF throws before any socket is opened.
-            byte btArrResetKey = Convert.ToByte(strResetKey, MAC_LEN);
+            byte btResetKey = Convert.ToByte(strResetKey, MAC_LEN);
 
             // Reset so a second call on the same instance waits for an address again; the 5 second
             // timer sets it true if no non-loopback address appears.
@@ -362,7 +362,7 @@ namespace ProjGateway
                                             // comparing data with our data.
 
                                             // converting recieved data to In Desired format.
-                                            string strTIVA = clsGlobalVariables.ogAppdata.omLocatorInfo.GetTypeofHW(btBootpData[((ushort)clsGlobalVariables.btgHWByteLocationInBootp_LOW)],
+                                            string strHWType = clsGlobalVariables.ogAppdata.omLocatorInfo.GetTypeofHW(btBootpData[((ushort)clsGlobalVariables.btgHWByteLocationInBootp_LOW)],
                                                                                                                     btBootpData[((ushort)clsGlobalVariables.btgHWByteLocationInBootp_High)]);
 
                                             // The hardware reported by the device must match the
@@ -370,7 +370,7 @@ namespace ProjGateway
                                             // and firmware for the other family is never sent.
                                             if (clsGlobalVariables.ogAppdata.omProjectInfo.DeviceType == ResrcF.GetString("TivaHWDisplayName"))
                                             {
-                                                if (strTIVA != ResrcF.GetString("TivaHWDisplayName"))
+                                                if (strHWType != ResrcF.GetString("TivaHWDisplayName"))
                                                 {
                                                     sktBOOTP.Close();
                                                     // The timeout timer is stopped and the Abort
@@ -384,7 +384,7 @@ namespace ProjGateway
                                             }
                                             else
                                             {
-                                                if (strTIVA != ResrcF.GetString("StellarisHWDisplayName"))
+                                                if (strHWType != ResrcF.GetString("StellarisHWDisplayName"))
                                                 {
                                                     sktBOOTP.Close();
                                                     tmrTimeOut.Enabled = false;
@@ -445,7 +445,7 @@ namespace ProjGateway
                                             // to make data of bootp protocol 
                                             btBootpData = clsGlobalVariables.ogAppdata.omBootpProtocol.GetDataOfBootpProtocol(clsGlobalVariables.ogAppdata.omBootpProtocol.BtArrDeviceAddress,
                                                                                       clsGlobalVariables.ogAppdata.omBootpProtocol.BtArrServerAddress,
-                                                                                      ConvertStringToByteArrayOfResetKey(strMemoryOffset), btArrResetKey);
+                                                                                      ConvertStringToByteArrayOfResetKey(strMemoryOffset), btResetKey);
 
                                             // to enable broadcast
                                             sktBOOTP.EnableBroadcast = true;
@@ -485,11 +485,11 @@ namespace ProjGateway
                                             if (sktTFTP.ReceiveFrom(btBootpData, ref IPEServer) != -1)
                                             {
                                                 // to bind mpacket server ipend point
-                                                IPEndPoint IPEServerSend1 = new IPEndPoint(IPAddress.Parse(ConvertToIPString(clsGlobalVariables.ogAppdata.omBootpProtocol.BtArrServerAddress, 4)
+                                                IPEndPoint IPEServerReceive = new IPEndPoint(IPAddress.Parse(ConvertToIPString(clsGlobalVariables.ogAppdata.omBootpProtocol.BtArrServerAddress, 4)
                                                     ), TFTP_RECEIVE_PORT);
                                                 // Outgoing blocks come from port 32809 on the server
                                                 // address, and the device answers there.
-                                                sktTFTPSend.Bind(IPEServerSend1);
+                                                sktTFTPSend.Bind(IPEServerReceive);
 
                                                 // to sendto TFTP Packet.
 
@@ -610,15 +610,15 @@ namespace ProjGateway
                                                                         clsDownloadOpration.DisableTimeOut();
 
                                                                         // Display the progress bar in text box.
-                                                                        string stmp = StatusCallback(((iBlockNo * PACKETMAXLEN) * 100) / (File.ReadAllBytes(strFirmwareFilePath).Length));
+                                                                        string strStatus = StatusCallback(((iBlockNo * PACKETMAXLEN) * 100) / (File.ReadAllBytes(strFirmwareFilePath).Length));
 
                                                                         // The format gives "%% Complete: 75 %%"; after the
                                                                         // replace the label reads " Complete: 75  %".
-                                                                        omfrmDownload.lblProgress.Text = stmp.Replace("%", "") + " %";
+                                                                        omfrmDownload.lblProgress.Text = strStatus.Replace("%", "") + " %";
                                                                         // Removing "% Complete:" from "%% Complete: 75 %%"
                                                                         // leaves "% 75 %%"; the later replace of "%" leaves
                                                                         // only the number.
-                                                                        strmEflashTempData = stmp.Replace("% Complete:", "");
+                                                                        strmEflashTempData = strStatus.Replace("% Complete:", "");
                                                                         // Guards Convert.ToInt16 against an empty string.
                                                                         if (strmEflashTempData.Trim() != "")
                                                                         {
@@ -1150,17 +1150,17 @@ namespace ProjGateway
         public byte[] ConvertStringToByteArrayOfResetKey(string ResetKey)
         {
             // Holds up to four hex parts; a fifth throws and fewer are zero-padded.
-            byte[] arrIPAddress = new byte[MPACKET_MAC_REP];
+            byte[] btArrResetKey = new byte[MPACKET_MAC_REP];
             // The memory offset is given as hex parts split by colons.
-            string[] strIP = ResetKey.Split(':');
+            string[] strArrResetKey = ResetKey.Split(':');
             // Fewer than four parts leave the trailing bytes zero.
-            for (byte i = 0; i < strIP.Length; i++)
+            for (byte i = 0; i < strArrResetKey.Length; i++)
             {
                 // Base 16: "00:02:40:00" gives 00 02 40 00.
-                arrIPAddress[i] = Convert.ToByte(strIP[i], IDENTIFIER);
+                btArrResetKey[i] = Convert.ToByte(strArrResetKey[i], IDENTIFIER);
             }
             // The bytes keep the order written in the string.
-            return arrIPAddress;
+            return btArrResetKey;
         }
 
         /// <summary>
