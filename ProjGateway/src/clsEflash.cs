@@ -362,8 +362,8 @@ namespace ProjGateway
                                             // comparing data with our data.
 
                                             // converting recieved data to In Desired format.
-                                            string strHWType = clsGlobalVariables.ogAppdata.omLocatorInfo.GetTypeofHW(btBootpData[((ushort)clsGlobalVariables.btgHWByteLocationInBootp_LOW)],
-                                                                                                                    btBootpData[((ushort)clsGlobalVariables.btgHWByteLocationInBootp_High)]);
+                                            string strHWType = clsGlobalVariables.ogAppdata.omLocatorInfo.GetTypeofHW(btBootpData[clsGlobalVariables.btgHWByteLocationInBootp_LOW],
+                                                                                                                    btBootpData[clsGlobalVariables.btgHWByteLocationInBootp_High]);
 
                                             // The hardware reported by the device must match the
                                             // type chosen in the project, otherwise 11 is returned
@@ -1178,7 +1178,7 @@ namespace ProjGateway
             {
                 // Lower-case hex, two digits per byte, dot-separated ("00.1a.b6..."); callers
                 // compare with ToUpper on both sides.
-                strTemp = strTemp + Convert.ToString(btArrData[i], IDENTIFIER).ToString().PadLeft(2, '0') + ".";
+                strTemp = strTemp + Convert.ToString(btArrData[i], IDENTIFIER).PadLeft(2, '0') + ".";
             }
             // The trailing dot is removed.
             return strTemp.TrimEnd('.');
