@@ -493,7 +493,7 @@ namespace ProjGateway
 
                                                 // to sendto TFTP Packet.
 
-                                                int isend = sktTFTPSend.SendTo(SendTFTPPacket(strFirmwareFilePath, iBlockNo), IPEServerSend);
+                                                sktTFTPSend.SendTo(SendTFTPPacket(strFirmwareFilePath, iBlockNo), IPEServerSend);
 
                                                 // to handle receive time out for our tftp.
                                                 sktTFTPSend.ReceiveTimeout = 5000;
