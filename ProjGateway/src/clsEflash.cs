@@ -516,7 +516,7 @@ namespace ProjGateway
                                                             {
 
                                                                 // condition to check isDownload down-- return error
-                                                                if (btBootpData[1] == 5)
+                                                                if (btBootpData[1] == ERROR_CODE)
                                                                 {
 
                                                                     // Opcode 5 is a TFTP error from the device: its
@@ -794,7 +794,7 @@ namespace ProjGateway
 
 
                     // To handle BOOTP Server Error Condition.
-                    if (ex.ErrorCode == 10048)
+                    if (ex.ErrorCode == ERROR_BOOTP_SERVER_CODE)
                     {
                         // Winsock 10048 means address in use: port 67 is already bound, as when
                         // another BOOTP/DHCP server runs on this host.
