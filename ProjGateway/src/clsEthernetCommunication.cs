@@ -62,8 +62,8 @@ namespace ProjGateway
                 objNwStream = objTcpClient.GetStream();
                 byte[] bytesToSend = new byte[] { 0x01, 0x02, 0x03, 0x04 };
                 objNwStream.Write(bytesToSend, 0, 4);
-                byte[] bytesToRead1 = new byte[4];
-                objNwStream.Read(bytesToRead1, 0, 4);
+                byte[] btArrGreetingReply = new byte[4];
+                objNwStream.Read(btArrGreetingReply, 0, 4);
 
                 objNwStream.Write(byteArray, 0, byteArray.Length);
                 byte[] bytesToRead = new byte[btmByteToRead];
@@ -139,9 +139,9 @@ namespace ProjGateway
                     // 255, and an index of 46 or more, from a length of 35 or more, is past the
                     // response buffer.
                     usiByteToRead = Convert.ToByte(usiByteToRead + DATA_LEN_HI_POS + 2); //length of fields and CC
-                    for (byte bty = DATA_LEN_HI_POS + 2; bty < usiByteToRead; bty++)
+                    for (byte btIndex = DATA_LEN_HI_POS + 2; btIndex < usiByteToRead; btIndex++)
                     {
-                        DataList.Add(btaRespPacket[bty]);
+                        DataList.Add(btaRespPacket[btIndex]);
                     }
                     if (DataList.Count > 0)
                     {
