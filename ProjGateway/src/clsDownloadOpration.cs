@@ -178,12 +178,10 @@ namespace ProjGateway
 		{
 
 			string strFilePath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-			string strFileName;
-			string[] strDirectory = System.IO.Directory.GetFiles(strFilePath);
+			string[] strArrFiles = System.IO.Directory.GetFiles(strFilePath);
 			// If more than one file matches, the last one listed wins; if none does, the name kept
 			// from earlier is used.
-			foreach (string strDirectory_loopVariable in strDirectory) {
-				strFileName = strDirectory_loopVariable;
+			foreach (string strFileName in strArrFiles) {
 				if ((strFileName.Contains("Lynx_Locator_V")))
 				{
 					clsGlobalVariables.strmFinderName = strFileName;
