@@ -107,10 +107,9 @@ namespace ProjGateway
 					strmEflashTempData = e.Data;
 					// A line such as "45% Complete:" loses "% Complete:" and leaves "45", which
 					// becomes the bar value 45.
-					if ((e.Data != null) && e.Data.ToString().Contains("Complete:"))
+					if ((e.Data != null) && e.Data.Contains("Complete:"))
 					{
-						string msg = e.Data.ToString();
-						omfrmDownload.lblProgress.Text = msg.Replace("%", "") + " %";
+						omfrmDownload.lblProgress.Text = e.Data.Replace("%", "") + " %";
 						strmEflashTempData = e.Data.Replace("% Complete:", "");
 						if (strmEflashTempData.Trim() != "")
 						{
