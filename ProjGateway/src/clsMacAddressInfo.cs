@@ -76,9 +76,9 @@ public class clsMacAddressInfo
 	{
 		switch(strvPropName) {
 			case "MACAddress":
-				return 0;
+				return (byte)enmMACAddressInfo.MAC_ADDRESS;
 			case "IPAddress":
-				return 1;
+				return (byte)enmMACAddressInfo.IP_ADDRESS;
         }
 		// Any other property name maps to 0, the same number as MACAddress.
 		return 0;
