@@ -107,10 +107,9 @@ namespace ProjGateway
 					strmEflashTempData = e.Data;
 					// A line such as "45% Complete:" loses "% Complete:" and leaves "45", which
 					// becomes the bar value 45.
-					if ((e.Data != null) && e.Data.ToString().Contains("Complete:"))
+					if ((e.Data != null) && e.Data.Contains("Complete:"))
 					{
-						string msg = e.Data.ToString();
-						omfrmDownload.lblProgress.Text = msg.Replace("%", "") + " %";
+						omfrmDownload.lblProgress.Text = e.Data.Replace("%", "") + " %";
 						strmEflashTempData = e.Data.Replace("% Complete:", "");
 						if (strmEflashTempData.Trim() != "")
 						{
@@ -178,12 +177,10 @@ namespace ProjGateway
 		{
 
 			string strFilePath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-			string strFileName;
-			string[] strDirectory = System.IO.Directory.GetFiles(strFilePath);
+			string[] strArrFiles = System.IO.Directory.GetFiles(strFilePath);
 			// If more than one file matches, the last one listed wins; if none does, the name kept
 			// from earlier is used.
-			foreach (string strDirectory_loopVariable in strDirectory) {
-				strFileName = strDirectory_loopVariable;
+			foreach (string strFileName in strArrFiles) {
 				if ((strFileName.Contains("Lynx_Locator_V")))
 				{
 					clsGlobalVariables.strmFinderName = strFileName;
