@@ -187,7 +187,6 @@ namespace ProjGateway
 				}
 			}
 
-			ProcessFinder = new Process();
 
 			ProcessFinder = Process.Start(clsGlobalVariables.strmFinderName);
 

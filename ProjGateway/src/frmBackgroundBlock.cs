@@ -245,7 +245,6 @@ namespace ProjGateway
             // combo, then the fail value at index 6. Adding, removing or reordering columns in
             // SetBindings moves the fail value away from index 6, and this rule would then apply
             // to some other column.
-            int RowCount = dgBPDData.Rows.Count - 1;
             //textbox control is shown, restrict it only for failvalue column
 
             if (e.Control is TextBox)

@@ -1,4 +1,4 @@
-#pragma warning disable 1591, 618, 108, 168, 169, 414, 168
+#pragma warning disable 1591, 618, 108, 168, 169, 414
 
 
 namespace ProjGateway

@@ -842,7 +842,6 @@ namespace ProjGateway
         /// </summary>
         private void dgMapping_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            int iRowCount = dgMapping.Rows.Count - 1;
             try
             {
                 if (dgMapping.ReadOnly == false)
@@ -1981,7 +1980,6 @@ namespace ProjGateway
                 long lnEndValueNext = 0;
                 Byte btmCurrSlaveID = 0;
                 Byte btmNextSlaveID = 0;
-                Byte btmStatus = 0;
                 Byte btmCurrPortNumber = 0;
                 Byte btmNextPortNumber = 0;
                 if (btvCurrColIndex == btmSlvSrcAddressIndex)
@@ -1993,7 +1991,6 @@ namespace ProjGateway
                         lnStartValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress);
                         lnEndValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpSlaveSourceAddress) + (almBlockCollection[btvCurrRowIndex].uipNoOfWdsBits - 1);
                         btmCurrSlaveID = almBlockCollection[btvCurrRowIndex].btpSlaveSourceID;
-                        btmStatus = btmSlvSrcAddressIndex;
                         btmCurrPortNumber = almBlockCollection[btvCurrRowIndex].btmSlaveSourcePort;
                     }
                     else
@@ -2010,7 +2007,6 @@ namespace ProjGateway
                         lnStartValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpMasterDestiAddress);
                         lnEndValueCurr = Convert.ToInt64(almBlockCollection[btvCurrRowIndex].strpMasterDestiAddress) + (almBlockCollection[btvCurrRowIndex].uipNoOfWdsBits - 1);
                         btmCurrSlaveID = almBlockCollection[btvCurrRowIndex].btpMasterDestiID;
-                        btmStatus = btmMstDstAddressIndex;
                         btmCurrPortNumber = almBlockCollection[btvCurrRowIndex].btmMasterDestiPort;
                     }
                     else
@@ -2025,7 +2021,6 @@ namespace ProjGateway
                         lnStartValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpSlaveSourceAddress);
                         lnEndValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpSlaveSourceAddress) + (almBlockCollection[btvNextRowIndex].uipNoOfWdsBits - 1);
                         btmNextSlaveID = almBlockCollection[btvNextRowIndex].btpSlaveSourceID;
-                        btmStatus = btmSlvSrcAddressIndex;
                         btmNextPortNumber = almBlockCollection[btvNextRowIndex].btmSlaveSourcePort;                        
                     }
                     else
@@ -2040,7 +2035,6 @@ namespace ProjGateway
                         lnStartValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpMasterDestiAddress);
                         lnEndValueNext = Convert.ToInt64(almBlockCollection[btvNextRowIndex].strpMasterDestiAddress) + (almBlockCollection[btvNextRowIndex].uipNoOfWdsBits - 1);
                         btmNextSlaveID = almBlockCollection[btvNextRowIndex].btpMasterDestiID;
-                        btmStatus = btmMstDstAddressIndex;
                         btmNextPortNumber = almBlockCollection[btvNextRowIndex].btmMasterDestiPort;                        
                     }
                     else
