@@ -143,12 +143,15 @@ namespace ProjGateway
         void btnOK_Click(object sender, EventArgs e)
         {
             ushort wIndex;
-            // Both driver tabs are validated, whichever is shown, since the data of both is read
-            // and stored below.
-            if (!ValidateData1())
-                return;
-            if (!ValidateData2())
-                return;
+            // OK on a driver tab validates both drivers, since the data of both is read and stored
+            // below. On the Miscellaneous tab, whose Restore To Default also ends here, neither is.
+            if (tabMain.SelectedIndex == 0 || tabMain.SelectedIndex == 1)
+            {
+                if (!ValidateData1())
+                    return;
+                if (!ValidateData2())
+                    return;
+            }
             /// To get driver1 data
             Driver1GetData();
             /// To get driver2 data

@@ -39,7 +39,7 @@ namespace ProjGateway.Tests
 
         /// <summary>
         /// Answers the modal windows as a user would: the New window gets a name, folder and
-        /// device type, every message box is noted and answered Yes (or OK).
+        /// device type, every message box is noted and answered Yes (OK where it offers OK and Cancel).
         /// </summary>
         void Answer(object sender, EventArgs e)
         {
@@ -56,7 +56,8 @@ namespace ProjGateway.Tests
                 else if (f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None)
                 {
                     lmMessages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    f.DialogResult = DialogResult.Yes;
+                    bool blnOkCancel = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) == MessageBoxButtons.OKCancel;
+                    f.DialogResult = blnOkCancel ? DialogResult.OK : DialogResult.Yes;
                 }
             }
         }
@@ -189,6 +190,25 @@ namespace ProjGateway.Tests
             Assert.Equal(new[] { ResrcF.GetString("MsgPlsEnterIpAddress") }, lmMessages);
             Assert.Equal(0x0A4D0009u, omConfig.uimIpAddress);
             Assert.True(Find<Button>(frmDwn, "btnOK").Enabled);
+        }
+
+        [Fact]
+        public void RestoreToDefaultStoresTheDefaultsAndLeavesEditMode()
+        {
+            frmDownload frmDwn = NewProjectDownloadWindow("Stellaris");
+            frmDwn.tabMain.SelectedTab = Find<TabPage>(frmDwn, "tabPage1");
+            Find<Button>(frmDwn, "btnUpadate").PerformClick();
+            Find<TextBox>(frmDwn, "txtModuleName").Text = "Line 7";
+            lmMessages.Clear();
+            Find<Button>(frmDwn, "btnRestoreDefault").PerformClick();
+            // Only the confirmation is shown: the default driver 2 remote IP is empty, and the
+            // restore ends without the driver checks.
+            Assert.Equal(new[] { "All the configuration settings will be restored to default settings" }, lmMessages);
+            Assert.Equal("Gateway", System.Text.Encoding.ASCII.GetString(clsGlobalVariables.ogAppdata.omAllConfigParameters.btpModName).TrimEnd('\0'));
+            Assert.Equal("Gateway", Find<TextBox>(frmDwn, "txtModuleName").Text.TrimEnd('\0'));
+            Assert.False(frmDwn.blnEditMode);
+            Assert.False(Find<Button>(frmDwn, "btnOK").Enabled);
+            Assert.True(Find<Button>(frmDwn, "btnUpadate").Enabled);
         }
 
         [Fact]
