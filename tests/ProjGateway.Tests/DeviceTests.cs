@@ -39,7 +39,8 @@ namespace ProjGateway.Tests
 
         /// <summary>
         /// Answers the modal windows as a user would: the New window gets a name, folder and
-        /// device type, every message box is noted and answered Yes (OK where it offers OK and Cancel).
+        /// device type, every message box is noted and answered Yes (OK where it offers OK and
+        /// Cancel).
         /// </summary>
         void Answer(object sender, EventArgs e)
         {
@@ -197,8 +198,11 @@ namespace ProjGateway.Tests
         {
             frmDownload frmDwn = NewProjectDownloadWindow("Stellaris");
             frmDwn.tabMain.SelectedTab = Find<TabPage>(frmDwn, "tabPage1");
+            // A module name other than the default is stored first, so the restore has one to undo.
             Find<Button>(frmDwn, "btnUpadate").PerformClick();
             Find<TextBox>(frmDwn, "txtModuleName").Text = "Line 7";
+            Find<Button>(frmDwn, "btnOK").PerformClick();
+            Find<Button>(frmDwn, "btnUpadate").PerformClick();
             lmMessages.Clear();
             Find<Button>(frmDwn, "btnRestoreDefault").PerformClick();
             // Only the confirmation is shown: the default driver 2 remote IP is empty, and the
